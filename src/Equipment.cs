@@ -16,15 +16,6 @@ public partial class Equipment
 
     public int m_price;
 
-    public enum EquipType
-    {
-        WEAPON = 0,//武器
-        ARMOR,
-        SHOES,
-        ENHANCE,
-        SUPER,
-        UNKNOW,
-    };
     public EquipType m_type;
 
 

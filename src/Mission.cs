@@ -2,6 +2,13 @@ using UnityEngine;
 
 public class Mission
 {
+    // The states kept in GlobalCtrl.dicMissionState: offered, accepted, done and awaiting its
+    // reward, closed.
+    public const int START = 0;
+    public const int UNFINISH = 1;
+    public const int FINISHED = 2;
+    public const int INHERIT = 3;
+
     public enum MissionType
     {
         SAVING,

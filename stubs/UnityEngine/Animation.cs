@@ -1,0 +1,97 @@
+// Stand-in for the Unity engine: Animator (parameters, a current state whose time runs) and NavMesh agents. Not Unity's code.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public struct AnimatorStateInfo
+    {
+        internal string stateName;
+        public float normalizedTime { get; internal set; }
+        public float length { get; internal set; }
+        public bool loop { get; internal set; }
+        public bool IsName(string n) => stateName == n;
+    }
+
+    /// <summary>A plain state machine: each bool or trigger parameter leads to the state that
+    /// <see cref="states"/> names for it (bools while true, the first listed wins); with none, "idle".
+    /// normalizedTime runs at speed / clip length and loops, except in a state listed in <see cref="oneShot"/>.</summary>
+    public class Animator : Behaviour
+    {
+        public float speed = 1f;
+        public readonly Dictionary<string, string> states = new Dictionary<string, string>();
+        public readonly HashSet<string> oneShot = new HashSet<string>();
+        public float clipLength = 1f;
+        readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
+        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+        string state = "idle";
+        float time;
+
+        public void SetBool(string n, bool v)
+        {
+            bool old = GetBool(n);
+            bools[n] = v;
+            if (old != v) Choose(v ? n : null);
+        }
+        public bool GetBool(string n) => bools.TryGetValue(n, out var b) && b;
+        public void SetFloat(string n, float v) => floats[n] = v;
+        public float GetFloat(string n) => floats.TryGetValue(n, out var f) ? f : 0f;
+        public void SetTrigger(string n) => Enter(states.TryGetValue(n, out var s) ? s : n.ToLowerInvariant());
+        public void ResetTrigger(string n) { }
+        public void Play(string s) => Enter(s);
+
+        void Choose(string raised)
+        {
+            if (raised != null && states.TryGetValue(raised, out var s)) { Enter(s); return; }
+            foreach (var p in states)
+                if (GetBool(p.Key)) { Enter(p.Value); return; }
+            if (!oneShot.Contains(state)) Enter("idle");
+        }
+        void Enter(string s) { if (s != state || oneShot.Contains(s)) time = 0; state = s; }
+
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
+            => new AnimatorStateInfo { stateName = state, normalizedTime = time, length = clipLength, loop = !oneShot.Contains(state) };
+
+        internal override void Tick(float dt)
+        {
+            if (!enabled) return;
+            time += dt * speed / clipLength;
+            if (oneShot.Contains(state) && time > 1f) time = 1f;
+        }
+    }
+}
+
+namespace UnityEngine.AI
+{
+    /// <summary>Walks its object straight toward the destination at its speed (no navmesh).</summary>
+    public class NavMeshAgent : Behaviour
+    {
+        public float speed = 3.5f, stoppingDistance, angularSpeed = 120f, acceleration = 8f, radius = 0.5f;
+        public bool isStopped, updateRotation = true;
+        Vector3 dest;
+        bool hasPath;
+        public Vector3 destination { get => dest; set { dest = value; hasPath = true; } }
+        public bool SetDestination(Vector3 d) { destination = d; return true; }
+        public void ResetPath() { hasPath = false; }
+        public float remainingDistance => hasPath ? Vector3.Distance(Flat(transform.position), Flat(dest)) : 0f;
+        public Vector3 velocity { get; private set; }
+        static Vector3 Flat(Vector3 v) => new Vector3(v.x, 0, v.z);
+
+        internal override void Tick(float dt)
+        {
+            velocity = Vector3.zero;
+            if (!enabled || isStopped || !hasPath) return;
+            var pos = transform.position;
+            var to = Flat(dest) - Flat(pos);
+            float dist = to.magnitude;
+            if (dist <= Mathf.Max(stoppingDistance, 0.01f)) return;
+            float step = Mathf.Min(speed * dt, dist - stoppingDistance);
+            if (step <= 0) return;
+            var dir = to / dist;
+            transform.position = pos + dir * step;
+            velocity = dir * speed;
+            if (updateRotation) transform.rotation = Quaternion.LookRotation(dir);
+        }
+    }
+
+    public class NavMeshObstacle : Behaviour { public bool carving; }
+}

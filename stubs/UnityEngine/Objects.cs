@@ -1,0 +1,203 @@
+// Stand-in for the Unity engine: Object, GameObject, components and transforms. Not Unity's code.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        static int nextId;
+        internal int id = ++nextId;
+        internal bool destroyed;
+        string objName = "";
+        public virtual string name { get => objName; set => objName = value ?? ""; }
+
+        public static implicit operator bool(Object o) => !ReferenceEquals(o, null) && !o.destroyed;
+        public static bool operator ==(Object a, Object b)
+        {
+            bool an = !a, bn = !b;
+            if (an || bn) return an && bn;
+            return ReferenceEquals(a, b);
+        }
+        public static bool operator !=(Object a, Object b) => !(a == b);
+        public override bool Equals(object o) => o is Object u ? this == u : (o == null && !this);
+        public override int GetHashCode() => id;
+        public override string ToString() => name;
+        public int GetInstanceID() => id;
+
+        public static void Destroy(Object o) => Engine.Destroy(o, 0f);
+        public static void Destroy(Object o, float t) => Engine.Destroy(o, t);
+        public static void DontDestroyOnLoad(Object o)
+        {
+            var go = o as GameObject ?? (o as Component)?.gameObject;
+            if (go) go.Root.keep = true;
+        }
+
+        public static Object Instantiate(Object original)
+        {
+            if (original is GameObject go) return Engine.Clone(go);
+            if (original is Component c) return Engine.Clone(c.gameObject).GetComponent(c.GetType());
+            throw new ArgumentException("The Object you want to instantiate is null.");
+        }
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        {
+            if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
+            var o = Instantiate(original);
+            var t = (o as GameObject)?.transform ?? ((Component)o).transform;
+            t.position = position; t.rotation = rotation;
+            return o;
+        }
+        public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
+
+        public static T FindObjectOfType<T>() where T : Object
+            => Engine.Live.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+    }
+
+    public sealed class GameObject : Object
+    {
+        internal readonly List<Component> components = new List<Component>();
+        internal bool active = true, isPrefab, keep;
+        public string tag = "Untagged";
+        public int layer;
+        public Transform transform { get; }
+
+        public GameObject() : this("New Game Object") { }
+        public GameObject(string name) : this(name, false) { }
+        internal GameObject(string name, bool prefab)
+        {
+            this.name = name;
+            isPrefab = prefab;
+            transform = new RectTransform { gameObject = this };
+            components.Add(transform);
+            Engine.Register(this);
+        }
+
+        /// <summary>A prefab: kept out of the scene, never woken or updated; Instantiate copies it.</summary>
+        public static GameObject CreatePrefab(string name) => new GameObject(name, true);
+
+        internal GameObject Root { get { var t = transform; while (t.parent != null) t = t.parent; return t.gameObject; } }
+        internal bool IsPrefabPart => Root.isPrefab;
+
+        public GameObject gameObject => this;
+        public bool activeSelf => active;
+        public bool activeInHierarchy => active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public void SetActive(bool value)
+        {
+            if (active == value) return;
+            active = value;
+            if (value && !IsPrefabPart) Engine.Activated(this);
+        }
+        public bool CompareTag(string t) => tag == t;
+
+        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+        public Component AddComponent(Type type)
+        {
+            var c = (Component)Activator.CreateInstance(type, true);
+            c.gameObject = this;
+            c.name = name;
+            components.Add(c);
+            if (!IsPrefabPart) Engine.ComponentAdded(c);
+            return c;
+        }
+        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+        public Component GetComponent(Type t) => components.FirstOrDefault(t.IsInstanceOfType);
+        public T GetComponentInChildren<T>()
+        {
+            var c = GetComponent<T>();
+            if (c != null) return c;
+            foreach (var ch in transform.children) { c = ch.gameObject.GetComponentInChildren<T>(); if (c != null) return c; }
+            return default;
+        }
+        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
+
+        public static GameObject Find(string name)
+            => Engine.Live.FirstOrDefault(g => g.activeInHierarchy && g.name == name);
+        public static GameObject[] FindGameObjectsWithTag(string tag)
+            => Engine.Live.Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
+        public static GameObject FindWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
+    }
+
+    public class Component : Object
+    {
+        internal bool awoken;
+        /// <summary>Engine work done once a frame after the scripts' Update (animation time, agent moves).</summary>
+        internal virtual void Tick(float dt) { }
+        public GameObject gameObject { get; internal set; }
+        public Transform transform => gameObject.transform;
+        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+        public override string name { get => gameObject != null ? gameObject.name : base.name; set { if (gameObject != null) gameObject.name = value; else base.name = value; } }
+        public T GetComponent<T>() => gameObject.GetComponent<T>();
+        public Component GetComponent(Type t) => gameObject.GetComponent(t);
+        public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
+        public T[] GetComponents<T>() => gameObject.GetComponents<T>();
+        public bool CompareTag(string t) => gameObject.tag == t;
+    }
+
+    public class Behaviour : Component
+    {
+        public bool enabled = true;
+        public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+        internal bool started;
+        public static void print(object message) => Debug.Log(message);
+    }
+
+    public enum Space { World, Self }
+
+    public class Transform : Component
+    {
+        internal readonly List<Transform> children = new List<Transform>();
+        Transform parentT;
+        public Vector3 localPosition;
+        public Quaternion rotation = Quaternion.identity;
+        public Vector3 localScale = Vector3.one;
+
+        public Transform parent { get => parentT; set => SetParent(value); }
+        public void SetParent(Transform p)
+        {
+            var world = position;
+            parentT?.children.Remove(this);
+            parentT = p;
+            p?.children.Add(this);
+            position = world;
+        }
+        public Vector3 position
+        {
+            get => parentT == null ? localPosition : parentT.position + localPosition;
+            set => localPosition = parentT == null ? value : value - parentT.position;
+        }
+        public int childCount => children.Count;
+        public Transform GetChild(int i) => children[i];
+        public Transform Find(string n) => children.FirstOrDefault(c => c.name == n);
+        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+        public Vector3 forward => rotation * Vector3.forward;
+        public Vector3 right => rotation * Vector3.right;
+        public Vector3 up => rotation * Vector3.up;
+
+        public void Translate(Vector3 v) => Translate(v, Space.Self);
+        public void Translate(Vector3 v, Space space) => position += space == Space.World ? v : rotation * v;
+        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
+        public void Translate(float x, float y, float z, Space space) => Translate(new Vector3(x, y, z), space);
+        public void Rotate(Vector3 euler) => Rotate(euler, Space.Self);
+        public void Rotate(Vector3 euler, Space space)
+            => rotation = space == Space.Self ? rotation * Quaternion.Euler(euler) : Quaternion.Euler(euler) * rotation;
+        public void Rotate(Vector3 axis, float angle, Space space) => Rotate(axis.normalized * angle, space);
+        public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
+        public void LookAt(Vector3 target)
+        {
+            var d = target - position;
+            if (d.sqrMagnitude > 1e-10f) rotation = Quaternion.LookRotation(d);
+        }
+        public void LookAt(Transform target) => LookAt(target.position);
+    }
+
+    public class RectTransform : Transform
+    {
+        public Vector2 sizeDelta = new Vector2(100, 100);
+        public Vector2 anchoredPosition;
+    }
+}

@@ -50,6 +50,10 @@ namespace UnityEngine
         }
         public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
 
+        /// <summary>Every live scene object of the type, active or not (prefabs left out).</summary>
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object
+            => Engine.Live.SelectMany(g => g.components).OfType<T>().Concat(Engine.Live.OfType<T>()).ToArray();
+
         public static T FindObjectOfType<T>() where T : Object
             => Engine.Live.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
     }

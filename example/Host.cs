@@ -1,0 +1,166 @@
+// Turns the start's typed commands into what a player does on a phone: clicks on wired controls,
+// typed text, keys, taps on scene objects and a finger on the joystick; one frame or more each.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+namespace Example
+{
+    public class Host
+    {
+        public Host()
+        {
+            Engine.Reset();
+            Engine.SceneBuilder = Scenes.Build;
+        }
+
+        /// <summary>Loads the first scene, as the player starts the app.</summary>
+        public void Start(string scene = "StartMenu")
+        {
+            Engine.LoadNow(scene);
+            Engine.Frame();
+        }
+
+        public static string Scene => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
+
+        static IEnumerable<T> Live<T>() where T : Component
+            => Object.FindObjectsOfTypeAll<T>().Where(c => c && c.gameObject.activeInHierarchy);
+
+        /// <summary>Runs one command line; answers what it shows (show, state) or why it could not.</summary>
+        public string Run(string line)
+        {
+            var parts = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0) return "";
+            string arg1 = parts.Length > 1 ? parts[1] : null, rest = parts.Length > 2 ? parts[2] : null;
+            switch (parts[0])
+            {
+                case "press": return Press(arg1, rest);
+                case "type": return Type(arg1, rest ?? "");
+                case "key":
+                    Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg1, true));
+                    Engine.Frame();
+                    return "";
+                case "pick": return Pick(line.Trim().Substring(5));
+                case "touch":
+                    var t = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    return Touch(float.Parse(t[1], CultureInfo.InvariantCulture), float.Parse(t[2], CultureInfo.InvariantCulture), t.Length > 3 ? int.Parse(t[3]) : 10);
+                case "frames": Engine.Frames(int.Parse(arg1)); return "";
+                case "show": Engine.Frame(); return Show();
+                case "state": return State();
+                default: return "unknown command: " + parts[0];
+            }
+        }
+
+        /// <summary>A click on the live control wired to Class.Method (the newest, as the topmost window).</summary>
+        public string Press(string target, string arg)
+        {
+            var dot = target?.IndexOf('.') ?? -1;
+            if (dot < 0) return "press Class.Method [arg]";
+            string cls = target.Substring(0, dot), method = target.Substring(dot + 1);
+            Selectable control = null;
+            foreach (var s in Live<Selectable>().OrderByDescending(s => s.GetInstanceID()))
+            {
+                UnityEngine.Events.UnityEventBase ev = s is Button b ? b.onClick : s is Toggle tg ? tg.onValueChanged : s is Slider sl ? (UnityEngine.Events.UnityEventBase)sl.onValueChanged : null;
+                if (ev == null || !s.interactable) continue;
+                for (int i = 0; i < ev.GetPersistentEventCount(); i++)
+                {
+                    var o = ev.GetPersistentTarget(i);
+                    if (o && o.GetType().Name == cls && ev.GetPersistentMethodName(i) == method) { control = s; break; }
+                }
+                if (control) break;
+            }
+            if (!control) return "no active control wired to " + target;
+            var es = EventSystem.current;
+            if (es) { es.SetSelectedGameObject(control.gameObject); es.pointerOverUI = true; }
+            if (control is Button button) button.onClick.Invoke();
+            else if (control is Toggle toggle) toggle.isOn = arg == null ? !toggle.isOn : bool.Parse(arg);
+            else if (control is Slider slider) slider.value = float.Parse(arg ?? "0", CultureInfo.InvariantCulture);
+            Engine.Frame();
+            if (es) es.pointerOverUI = false;
+            return "";
+        }
+
+        /// <summary>Text typed into a field of the newest live script of that class.</summary>
+        public string Type(string target, string text)
+        {
+            var dot = target?.IndexOf('.') ?? -1;
+            if (dot < 0) return "type Class.field text";
+            string cls = target.Substring(0, dot), field = target.Substring(dot + 1);
+            var script = Live<MonoBehaviour>().Where(m => m.GetType().Name == cls).OrderByDescending(m => m.GetInstanceID()).FirstOrDefault();
+            var f = script?.GetType().GetField(field, BindingFlags.Public | BindingFlags.Instance);
+            if (f?.GetValue(script) is Text t) t.text = text;
+            else return "no text field " + target;
+            Engine.Frame();
+            return "";
+        }
+
+        /// <summary>A tap on a scene object: the pointer is over it, not over the UI, and the finger lifts.</summary>
+        public string Pick(string name)
+        {
+            var go = Object.FindObjectsOfTypeAll<Transform>().Select(t => t.gameObject)
+                .Where(g => g.activeInHierarchy && g.name == name).OrderByDescending(g => g.GetInstanceID()).FirstOrDefault();
+            if (!go) return "no object " + name;
+            Engine.PointerTarget = () => go;
+            if (EventSystem.current) { EventSystem.current.pointerOverUI = false; EventSystem.current.SetSelectedGameObject(null); }
+            Input.Click(new Vector3(Screen.width / 2f, Screen.height / 2f, 0));
+            Engine.Frame();
+            Engine.PointerTarget = null;
+            return "";
+        }
+
+        /// <summary>A finger put down on the joystick pad, dragged to (x, y) and held there for n frames.</summary>
+        public string Touch(float x, float y, int n)
+        {
+            var pad = Live<MoveController>().FirstOrDefault();
+            if (!pad) return "no joystick";
+            var down = new PointerEventData { position = GlobalCtrl.moveCtrlCen };
+            pad.OnPointerDown(down);
+            Input.SetTouches(new UnityEngine.Touch { position = GlobalCtrl.moveCtrlCen, phase = TouchPhase.Began });
+            Engine.Frame();
+            for (int i = 0; i < n; i++)
+            {
+                Input.SetTouches(new UnityEngine.Touch { position = new Vector2(x, y), phase = TouchPhase.Moved });
+                Engine.Frame();
+            }
+            pad.OnPointerUp(down);
+            Engine.Frame();
+            return "";
+        }
+
+        /// <summary>Every active text on screen, by the object that shows it.</summary>
+        public static string Show()
+        {
+            var sb = new StringBuilder();
+            foreach (var t in Live<Text>().OrderBy(t => t.GetInstanceID()))
+                if (t.text != "") sb.AppendLine($"{Path(t.transform)}: {t.text.Replace("\n", " / ")}");
+            return sb.ToString();
+        }
+
+        static string Path(Transform t) => t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
+
+        public static string State()
+        {
+            var p = GlobalCtrl.player;
+            var sb = new StringBuilder();
+            sb.AppendLine($"scene {Scene}  name {p.name}  level {p.level}  exp {p.expCurrentVal}/{p.expLimitVal}  money {p.money}  lives {GlobalCtrl.playerLife}");
+            sb.AppendLine($"life {p.lifeCurrentVal:0}/{p.GetLifeLimitVal():0}  magic {p.magicCurrentVal:0}/{p.GetMagicLimitVal():0}  attack {p.GetShowAttackVal():0.#}  defence {p.GetDefenceVal(true):0.#}  speed {p.GetMoveSpeed(true):0.#}  luck {p.GetLuckyVal()}");
+            if (p.model) sb.AppendLine($"position {p.model.transform.position}");
+            sb.AppendLine($"worn {p.curWeaponName}, {p.curArmorName}, {p.curShoesName}, {p.curRing1Name}, {p.curRing2Name}");
+            void List(string label, string[] items) => sb.AppendLine($"{label}: {string.Join(", ", items.Where(i => i != "" && i != "0"))}");
+            List("weapons", p.listWeapon); List("armour", p.listArmor); List("shoes", p.listShoes); List("rings", p.listRing);
+            sb.AppendLine("drugs: " + string.Join(", ", p.listDrug.Select((d, i) => GlobalCtrl.dicDrugs.ContainsKey(d) ? $"{d}x{p.listDrugNum[i]}" : null).Where(d => d != null)));
+            List("skills", p.listSkill); List("skill slots", p.showSkill); List("drug slots", p.showDrug);
+            sb.AppendLine("missions: " + string.Join(", ", p.listMission.Where(m => m != "").Select(m => $"{m}={(GlobalCtrl.dicMissionState.TryGetValue(m, out var s) ? s : -1)}")));
+            sb.AppendLine("relations: " + string.Join(" ", p.relationship) + "  friends: " + string.Join(", ", p.listFriendName));
+            sb.AppendLine($"flags: firstGame {GlobalCtrl.firstGame} gameMode {GlobalCtrl.gameMode} difficulty {GlobalCtrl.gameDifficulty} confirming {GlobalCtrl.isConfirming} setting {GlobalCtrl.isSetting} startSetting {GlobalCtrl.isStartSetting} challenging {GlobalCtrl.isChallenging} language {GlobalCtrl.languageVer} bgm {GlobalCtrl.playBGM} sound {GlobalCtrl.playYX} volume {GlobalCtrl.audioVolume:0.##}");
+            return sb.ToString();
+        }
+    }
+}

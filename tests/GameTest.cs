@@ -1,0 +1,57 @@
+// Each test starts a fresh game: its own PlayerPrefs file, GlobalCtrl's statics as at launch, a fresh engine.
+using System;
+using System.IO;
+using Example;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class GameTest : IDisposable
+{
+    protected readonly Host host;
+    readonly string prefs;
+
+    protected GameTest()
+    {
+        prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
+        Relaunch();
+        host = new Host();
+    }
+
+    /// <summary>The statics as a new run of the app has them; the PlayerPrefs file stays.</summary>
+    protected static void Relaunch()
+    {
+        foreach (var t in new[] { typeof(GlobalCtrl), typeof(SceneCtrl), typeof(Skill) })
+            t.TypeInitializer.Invoke(null, null);
+        UnityEngine.Random.InitState(7);
+        UnityEngine.Debug.echo = false;
+        UnityEngine.Debug.history.Clear();
+        Application.quitRequested = false;
+    }
+
+    protected void Run(params string[] lines)
+    {
+        foreach (var l in lines)
+        {
+            var answer = host.Run(l);
+            Assert.False(answer.StartsWith("no "), l + ": " + answer);
+        }
+    }
+
+    /// <summary>A new story game from the start menu: easy, warrior, named Alice.</summary>
+    protected void NewGame(string race = "ButtonWarriorPress")
+    {
+        host.Start();
+        Run("press StartMenuScripts.NewStoryGamePress");
+        if (GlobalCtrl.isConfirming && Host.Show().Contains("ConfirmDlg")) Run("press ConfirmDlg.ButtonOKPress");
+        Run("press DifficultyDlg.ButtonEasyPress", "press RaceChoose." + race, "type InputNameDlg.NameText Alice", "press InputNameDlg.ButtonOKPress", "frames 2");
+    }
+
+    public void Dispose()
+    {
+        Engine.Reset();
+        if (File.Exists(prefs)) File.Delete(prefs);
+    }
+}

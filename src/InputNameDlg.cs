@@ -174,7 +174,6 @@ public class InputNameDlg : MonoBehaviour
             AudioCenter.PlaySound(GlobalCtrl.menuSound, GlobalCtrl.audioVolume, 0, 1, 1.0f);
         }
 
-        GlobalCtrl.isConfirming = false;
         //检查非法字符
         if (GlobalCtrl.languageVer == 1)
         {
@@ -205,6 +204,7 @@ public class InputNameDlg : MonoBehaviour
                 }
             }
         }
+        GlobalCtrl.isConfirming = false;
         GlobalCtrl.firstGame = 0;
         GlobalCtrl.readData = false;
         Mission.InitAllMission();

@@ -1,6 +1,8 @@
 // Each test starts a fresh game: its own PlayerPrefs file, GlobalCtrl's statics as at launch, a fresh engine.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using Example;
 using UnityEngine;
 using Xunit;
@@ -20,11 +22,26 @@ public abstract class GameTest : IDisposable
         host = new Host();
     }
 
-    /// <summary>The statics as a new run of the app has them; the PlayerPrefs file stays.</summary>
-    protected static void Relaunch()
+    static readonly List<(FieldInfo field, object value)> launch = new List<(FieldInfo, object)>();
+
+    static GameTest()
     {
         foreach (var t in new[] { typeof(GlobalCtrl), typeof(SceneCtrl), typeof(Skill) })
-            t.TypeInitializer.Invoke(null, null);
+            foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
+                if (!f.IsLiteral && !f.IsInitOnly) launch.Add((f, f.GetValue(null)));
+    }
+
+    /// <summary>The statics as a new run of the app has them (the values seen before any test ran); the PlayerPrefs file stays.</summary>
+    protected static void Relaunch()
+    {
+        foreach (var (f, v) in launch)
+            f.SetValue(null, v switch
+            {
+                Array a => a.Clone(),
+                Player => new Player(),
+                System.Collections.ICollection c => Activator.CreateInstance(c.GetType()),
+                _ => v,
+            });
         UnityEngine.Random.InitState(7);
         UnityEngine.Debug.echo = false;
         UnityEngine.Debug.history.Clear();

@@ -79,6 +79,7 @@ namespace Example
             if (!control) return "no active control wired to " + target;
             var es = EventSystem.current;
             if (es) { es.SetSelectedGameObject(control.gameObject); es.pointerOverUI = true; }
+            Input.Click(new Vector3(Screen.width / 2f, Screen.height / 2f, 0));
             if (control is Button button) button.onClick.Invoke();
             else if (control is Toggle toggle) toggle.isOn = arg == null ? !toggle.isOn : bool.Parse(arg);
             else if (control is Slider slider) slider.value = float.Parse(arg ?? "0", CultureInfo.InvariantCulture);

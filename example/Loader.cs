@@ -22,6 +22,8 @@ namespace Example
             ["helpUI"] = typeof(HelpControl), ["missionUI"] = typeof(MissionDlg), ["transferUI"] = typeof(TransferUI),
             ["gameGuideUI"] = typeof(GameGuideUI), ["gameEndUI"] = typeof(GameEnd), ["MissionUI"] = typeof(MissionClientDlg),
             ["SendGiftUI"] = typeof(SendGiftDlg), ["storeSellUI"] = typeof(StoreSell),
+            ["npcDialogUI"] = typeof(NPCDialog), ["storeConfirmUI"] = typeof(StoreConfirmDlg), ["farmUI"] = typeof(FarmCtrlDlg),
+            ["houseUI"] = typeof(HouseExchangeDlg), ["rewardUI"] = typeof(RewardPickDlg),
         };
 
         static readonly Dictionary<Type, GameObject> prefabs = new Dictionary<Type, GameObject>();

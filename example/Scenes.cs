@@ -1,7 +1,10 @@
 // Builds the scene a name stands for, with the smallest content that lets its jobs run: the
-// placeholders for the game's scene files.
+// placeholders for the game's scene files. StartMenu; 29Arena; any other name is a map.
+using System;
 using UnityEngine;
+using UnityEngine.AI;
 using UnityEngine.EventSystems;
+using Object = UnityEngine.Object;
 
 namespace Example
 {
@@ -11,8 +14,11 @@ namespace Example
         {
             var cam = new GameObject("Main Camera") { tag = "MainCamera" };
             cam.AddComponent<Camera>();
+            cam.transform.position = new Vector3(0, 10, -10);
             new GameObject("EventSystem").AddComponent<EventSystem>();
+            RegisterPeople();
             if (name == "StartMenu") StartMenu();
+            else if (name == "29Arena") Arena();
             else Map(name);
         }
 
@@ -25,26 +31,131 @@ namespace Example
             Loader.Add<BackGroundMusic>(music);
         }
 
-        static void Map(string name)
+        /// <summary>The people of the maps, as prefabs Resources.Load finds by name (the challenger, companions after a reload).</summary>
+        static void RegisterPeople()
+        {
+            Person("Guard", GlobalCtrl.Race.WARRIOR, n => { n.name = "卫兵"; n.nameEn = "Guard"; n.nameFan = "衛兵"; n.dialog = "欢迎来到战士之城。"; n.dialogEn = "Welcome to the warriors' city."; n.missionNameClient = "消灭野狼"; n.friendMoney = 0; n.limitMoney = 1000; n.level = 3; });
+            Person("Merchant", GlobalCtrl.Race.CITIZEN, n => { n.name = "商人"; n.nameEn = "Merchant"; n.nameFan = "商人"; n.dialog = "生意兴隆。"; n.dialogEn = "Business is good."; n.limitMoney = 2000; n.level = 2; n.giftName = "胡萝卜"; });
+            Person("Wolf", GlobalCtrl.Race.MONSTER, n => { n.name = "野狼"; n.nameEn = "Wolf"; n.nameFan = "野狼"; n.isEnemy = 1; n.level = 1; n.lifeLimitVal = n.lifeCurrentVal = 120; n.attackVal = 15; n.money = 50; n.experience = 60; n.missionNameTarget = "消灭野狼"; });
+        }
+
+        static void Person(string objectName, GlobalCtrl.Race race, Action<NPCControl> setup)
+        {
+            var go = GameObject.CreatePrefab(objectName);
+            go.tag = "NPC";
+            Model(go);
+            go.AddComponent<NavMeshAgent>();
+            go.AddComponent<NavMeshObstacle>();
+            var npc = Loader.Add<NPCControl>(go, n => { n.race = race; setup(n); });
+            npc.redCircle.SetActive(false);
+            npc.greenCircle.SetActive(false);
+            npc.yellowCircle.SetActive(false);
+            if (npc.missionNameClient == "") npc.missionSign = null;
+            Engine.Resources[objectName] = go;
+        }
+
+        static GameObject Place(string objectName, Vector3 at)
+        {
+            var go = (GameObject)Object.Instantiate(Engine.Resources[objectName]);
+            go.transform.position = at;
+            return go;
+        }
+
+        /// <summary>The player's three models (the default, angel and demon) and the scene controller with its HUD.</summary>
+        static ArenaControl Controller(string name)
         {
             var player = new GameObject("Player") { tag = "Player" };
             Model(player);
             var angel = new GameObject("PlayerAngel") { tag = "Player" };
             Model(angel);
-            angel.SetActive(false);
             var demon = new GameObject("PlayerDemon") { tag = "Player" };
             Model(demon);
+            angel.SetActive(false);
             demon.SetActive(false);
-            Loader.Spawn<ArenaControl>("ArenaControl", a =>
+            var arena = Loader.Spawn<ArenaControl>("ArenaControl", a =>
             {
                 a.playerModel = new[] { player, angel, demon };
                 a.sceneName = a.sceneNameEn = a.sceneNameFan = name;
             });
+            foreach (var fs in new[] { arena.playerFS, arena.playerAngelFS, arena.playerDemonFS })
+                for (int i = 0; i < fs.Length; i++) fs[i] = Summon("Clone" + i);
+            arena.summonMonster = Summon("SummonMonster");
+            arena.summonDeath = Summon("SummonDeath");
             var pad = Loader.Spawn<MoveController>("MoveControl");
             pad.transform.position = new Vector3(300, 300, 0);
             ((RectTransform)pad.transform).sizeDelta = new Vector2(300, 300);
             ((RectTransform)pad.staticCircle.transform).sizeDelta = new Vector2(200, 200);
-            Loader.Add<CameraFollower>(Camera.main ? Camera.main.gameObject : GameObject.Find("Main Camera"));
+            Loader.Add<CameraFollower>(GameObject.Find("Main Camera"));
+            return arena;
+        }
+
+        /// <summary>A summon or clone object, tagged and active at load so that ArenaControl lists it; it hides itself.</summary>
+        static GameObject Summon(string name)
+        {
+            var go = new GameObject(name) { tag = "Summon" };
+            Model(go);
+            go.AddComponent<NavMeshAgent>();
+            go.AddComponent<NavMeshObstacle>();
+            Loader.Add<SummonControl>(go);
+            return go;
+        }
+
+        static void Arena()
+        {
+            Controller("29Arena");
+        }
+
+        static void Map(string name)
+        {
+            Controller(name);
+            var terrain = new GameObject("Terrain");
+            terrain.AddComponent<Terrain>();
+            Loader.Spawn<MapControl>("MiniMap").GetComponent<RectTransform>().sizeDelta = new Vector2(200, 200);
+            Loader.Spawn<RotateControl>("Windmill");
+
+            Place("Guard", new Vector3(5, 0, 5));
+            Place("Merchant", new Vector3(-5, 0, 5));
+            var wolf = Place("Wolf", new Vector3(30, 0, 30));
+            var drop = Loader.Spawn<RewardControl>("WolfDrop", r => { r.rewardNPC = wolf; r.rewardName = "小生命药水"; r.rewardName2 = "铁剑"; r.rewardName3 = "精灵腰带"; }, "Reward");
+            drop.gameObject.AddComponent<SphereCollider>();
+
+            Store("WeaponStore", 1, "武器店", "Weapons", "铁剑", "桃木丈", "铁剑S");
+            Store("ArmorStore", 2, "防具店", "Armour", "铁甲", "铜甲");
+            Store("ShoeStore", 3, "鞋店", "Shoes", "草鞋", "布鞋", "雪地靴");
+            Store("AccessoryStore", 4, "饰品店", "Accessories", "精灵腰带", "铁戒", "木盾", "精炼石");
+            Store("DrugStore", 5, "药店", "Drugs", "小生命药水", "生命药水", "大生命药水");
+            Store("SkillStore", 6, "技能店", "Skills", "毒刃", "停战协议", "急速冲刺");
+            Store<Airport>("Airport", 5, "机场", "Airport").destinationName = new[] { "03CentralCity", "09WarriorCenter", "12MagicCenter", "", "", "" };
+            Store<Casino>("Casino", 4, "赌场", "Casino");
+            Store<ReinforceStore>("ReinforceStore", 1, "强化店", "Reinforce");
+
+            var farm = Loader.Spawn<FarmCtrl>("Farm", f => { f.FarmIndex = 0; f.CropsName = new[] { "胡萝卜", "辣椒", "红豆" }; });
+            farm.gameObject.AddComponent<BoxCollider>();
+            var house = Loader.Spawn<HouseControl>("House", h => { h.houseName = "小屋"; h.houseNameEn = "Cottage"; h.houseNameFan = "小屋"; });
+            house.gameObject.AddComponent<BoxCollider>();
+            var door = Loader.Spawn<TransDoorControl>("Door", d => { d.NextSceneName = "03CentralCity"; d.NextScenePos = new Vector3(10, 0, 10); });
+            door.transform.position = new Vector3(-40, 0, -40);
+            door.gameObject.AddComponent<Renderer>();
+            door.gameObject.AddComponent<BoxCollider>().isTrigger = true;
+        }
+
+        static StoreControl Store(string name, int type, string zh, string en, params string[] goods)
+            => Store<StoreBuy>(name, type, zh, en, goods);
+
+        /// <summary>A store of one kind: its buy window carries the kind's script, its sell window StoreSell.</summary>
+        static StoreControl Store<TBuy>(string name, int type, string zh, string en, params string[] goods) where TBuy : Component
+        {
+            var store = Loader.Spawn<StoreControl>(name, s =>
+            {
+                s.storeType = type;
+                s.storeName = s.storeNameFan = zh;
+                s.storeNameEn = en;
+                s.storeRace = GlobalCtrl.Race.CITIZEN;
+                s.storeBuyUI = Loader.Prefab(typeof(TBuy));
+                for (int i = 0; i < goods.Length; i++) s.goodsName[i] = goods[i];
+            }, "Store");
+            store.gameObject.AddComponent<BoxCollider>();
+            return store;
         }
 
         /// <summary>A character model: an animator whose bools lead to its walk and attack states, and a collider.</summary>

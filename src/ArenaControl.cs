@@ -1,10 +1,12 @@
 /*
- * Runs the arena duel scene from load to exit. Awake rebuilds the static GlobalCtrl lists from
- * tagged scene objects, picks the player model and either spawns a new challenger or resumes saved
- * challenge data. It then hands the scene's sounds, effects and UI panels to GlobalCtrl. Each
- * frame, Update first handles the three ways out (surrender, win, loss), which all save and load
- * GlobalCtrl.preSceneName. It then steps the notification, skill, player, target panel, day/night,
- * melee and picking logic in a fixed order. UI button handlers cast skills through ExecuteSkills
+ * Runs every scene, the maps and the arena duel, from load to exit. Awake rebuilds the static
+ * GlobalCtrl lists from tagged scene objects and picks the player model. In the arena it either
+ * spawns a new challenger or resumes saved challenge data; on a map it places the player and brings
+ * the companions along. It then hands the scene's sounds, effects and UI panels to GlobalCtrl. Each
+ * frame, Update first handles the arena's three ways out (surrender, win, loss), which all save and
+ * load GlobalCtrl.preSceneName, or on a map a confirmed attack and the player's death. It then steps
+ * the notification, skill, player, target panel, day/night, melee and picking logic in a fixed
+ * order. Picking on a map opens the window of the NPC, store, farm, house or reward picked. UI button handlers cast skills through ExecuteSkills
  * and use potions through ExecuteDrugs, and both work through the timed Skill fields that
  * UpdateSkillState counts down.
  */
@@ -24,6 +26,15 @@ public class ArenaControl : MonoBehaviour {
 	/// </summary>
 	public GameObject[] playerModel = new GameObject[3];
     public GameObject loadingUI,confirmUI,settingUI,bagUI,helpUI,missionUI,transferUI,gameGuideUI,gameEndUI;
+    /// <summary>
+    /// The map windows that picking opens: an NPC's dialog, the store confirm, the farm, the house
+    /// and the reward pickup.
+    /// </summary>
+    public GameObject npcDialogUI,storeConfirmUI,farmUI,houseUI,rewardUI;
+    /// <summary>
+    /// True in "29Arena", the test SettingMenuScript uses too; the duel's parts run only there.
+    /// </summary>
+    private bool isArena;
     /// <summary>
     /// The two clone objects that the skill using skillEffect[35] places beside the player.
     /// playerAngelFS and playerDemonFS replace them index for index when the matching relationship
@@ -132,8 +143,9 @@ public class ArenaControl : MonoBehaviour {
     void Awake() {
         // Resets battle flags that GlobalCtrl keeps across scene loads. challengeWin must start
         // false so an old win does not end this duel on the first frame.
+        isArena = SceneCtrl.curSceneName == "29Arena";
         GlobalCtrl.isAttacking = false;
-        GlobalCtrl.isChallenging = true;
+        GlobalCtrl.isChallenging = isArena;
         GlobalCtrl.challengeWin = false;
 
         // isTranScene true means the player has just arrived from another map, which starts a new
@@ -173,6 +185,9 @@ public class ArenaControl : MonoBehaviour {
             nc.initPosition = d.transform.position;
             // Every scene NPC starts at full health, whether the duel is new or resumed.
             nc.lifeCurrentVal = nc.GetLimitLifeVal();
+            if (!isArena) {
+                nc.friendMoney = GlobalCtrl.ReadNPCFriendMoney(SceneCtrl.curSceneName, d.name, nc.friendMoney);
+            }
             GlobalCtrl.listNPCCtrl.Add(nc);
         }
         GameObject[] reward = GameObject.FindGameObjectsWithTag("Reward");
@@ -196,8 +211,9 @@ public class ArenaControl : MonoBehaviour {
         else if (GlobalCtrl.player.relationship[5] == 1) {
             GlobalCtrl.player.model = playerModel[2];
         }
-        // Runs after the model is chosen and before the model-dependent setup below.
-        GlobalCtrl.ReadGameData(false);
+        // Runs after the model is chosen and before the model-dependent setup below. The arena
+        // places the player itself; a map takes the saved position.
+        GlobalCtrl.ReadGameData(!isArena);
 
         for (int i = 0; i < 2; i++) {
             GlobalCtrl.playerModelEx[i] = playerModel[i+1];
@@ -208,7 +224,10 @@ public class ArenaControl : MonoBehaviour {
         // New duel: place the player at SceneCtrl.newScenePos, save, refill life and magic, and
         // spawn the challenger prefab named by GlobalCtrl.challengerName. isTranScene is cleared
         // so a later reload of this scene resumes instead.
-        if (SceneCtrl.isTranScene) {
+        if (!isArena) {
+            PlaceOnMap();
+        }
+        else if (SceneCtrl.isTranScene) {
             SceneCtrl.isTranScene = false;
             GlobalCtrl.player.model.transform.position = SceneCtrl.newScenePos;
             GlobalCtrl.player.model.transform.rotation = new Quaternion(0,-45f,0,0);
@@ -310,10 +329,95 @@ public class ArenaControl : MonoBehaviour {
         SelectLifeBarImage = SelectLifeBar.fillRect.GetComponent<Image>();
     }
 
+    /// <summary>
+    /// Places the player on a map: at SceneCtrl.newScenePos after a transfer or a return from the
+    /// arena, at the first scene's start point in a new game, else where ReadGameData put it. The
+    /// companions who came along join the scene's NPC lists beside the player.
+    /// </summary>
+    private void PlaceOnMap() {
+        Transform model = GlobalCtrl.player.model.transform;
+        if (SceneCtrl.isTranScene || GlobalCtrl.arenaState != 0) {
+            model.position = SceneCtrl.newScenePos;
+        }
+        else if (!GlobalCtrl.readData) {
+            model.position = new Vector3(GlobalCtrl.firstSceneX, model.position.y, GlobalCtrl.firstSceneZ);
+        }
+        SceneCtrl.isTranScene = false;
+        GlobalCtrl.arenaState = 0;
+        for (int i = 0; i < 2; i++) {
+            string friendName = GlobalCtrl.player.listFriendName[i];
+            if (friendName == string.Empty) {
+                continue;
+            }
+            GameObject friend = GlobalCtrl.player.listFriend[i];
+            if (!friend && Resources.Load(friendName)) {
+                friend = Instantiate(Resources.Load(friendName)) as GameObject;
+                friend.name = friendName;
+                GlobalCtrl.player.listFriend[i] = friend;
+            }
+            if (friend && !GlobalCtrl.listNPC.Contains(friend)) {
+                friend.transform.position = model.position + new Vector3(1.5f * (i + 1), 0, 0);
+                GlobalCtrl.listNPC.Add(friend);
+                GlobalCtrl.listNPCCtrl.Add(friend.GetComponent<NPCControl>());
+            }
+        }
+    }
+
+    /// <summary>
+    /// The confirmed answer to NPCDialog's Attack: the NPC's race turns hostile (a race-UNKNOW NPC
+    /// alone becomes an enemy) and the NPC becomes the attack target.
+    /// </summary>
+    private void DeclareWar() {
+        GlobalCtrl.confirmRetVal = false;
+        GlobalCtrl.isConfirmingEnemy = false;
+        if (!GlobalCtrl.selected) {
+            return;
+        }
+        NPCControl npc = GlobalCtrl.selected.GetComponent<NPCControl>();
+        if (npc.race == GlobalCtrl.Race.UNKNOW) {
+            npc.isEnemy = 1;
+        }
+        else {
+            GlobalCtrl.player.relationship[(int)npc.race] = -1;
+        }
+        npc.yellowCircle.SetActive(false);
+        npc.greenCircle.SetActive(false);
+        npc.redCircle.SetActive(true);
+        GlobalCtrl.attackTarget = GlobalCtrl.selected;
+        GlobalCtrl.isAttacking = true;
+        GlobalCtrl.newAttack = true;
+    }
+
+    /// <summary>
+    /// Death on a map costs a life. With lives left the player goes back to the game's start point
+    /// with full life ("自灭可立即回到游戏起点，但会减少一次生命"); the last one ends the game.
+    /// </summary>
+    private void Die() {
+        GlobalCtrl.playerLife--;
+        GlobalCtrl.isAttacking = false;
+        GlobalCtrl.attackTarget = null;
+        ClearSummons();
+        if (GlobalCtrl.playerLife <= 0) {
+            GlobalCtrl.selected = null;
+            Instantiate(gameEndUI);
+            return;
+        }
+        GlobalCtrl.player.lifeCurrentVal = GlobalCtrl.player.GetLifeLimitVal();
+        GlobalCtrl.player.magicCurrentVal = GlobalCtrl.player.GetMagicLimitVal();
+        GlobalCtrl.SaveNPCData(1);
+        SceneCtrl.isTranScene = true;
+        SceneCtrl.curSceneName = GlobalCtrl.firstSceneName;
+        SceneCtrl.newScenePos = new Vector3(GlobalCtrl.firstSceneX, GlobalCtrl.player.model.transform.position.y, GlobalCtrl.firstSceneZ);
+        GlobalCtrl.readData = true;
+        GlobalCtrl.SaveGameData(2);
+        Instantiate(loadingUI);
+        SceneManager.LoadScene(GlobalCtrl.firstSceneName);
+    }
+
     void OnApplicationPause(bool isPause) {
         if (isPause) {
             // Saves when the app is sent to the background. Resuming does nothing extra.
-            GlobalCtrl.SaveGameData(2);
+            GlobalCtrl.SaveGameData(isArena ? 2 : 1);
         }
     }
 
@@ -348,7 +452,10 @@ public class ArenaControl : MonoBehaviour {
         // confirmRetVal is the one-shot answer of the surrender dialog. arenaState 3 marks
         // surrender. The win (2) and loss (1) exits repeat this same sequence with a different
         // arenaState.
-        if (GlobalCtrl.confirmRetVal) {
+        if (!isArena && GlobalCtrl.confirmRetVal && GlobalCtrl.isConfirmingEnemy) {
+            DeclareWar();
+        }
+        if (isArena && GlobalCtrl.confirmRetVal) {
             GlobalCtrl.confirmRetVal = false;
             GlobalCtrl.arenaState = 3;
             // Summons are retired before saving and leaving, so none survive into the previous
@@ -371,7 +478,7 @@ public class ArenaControl : MonoBehaviour {
 
         // challengeWin is raised outside this class when the challenger is beaten. It is reset at
         // once so the win is handled only once.
-        if (GlobalCtrl.challengeWin) {
+        if (isArena && GlobalCtrl.challengeWin) {
             GlobalCtrl.challengeWin = false;
             // When all six bossState entries are 1, the end-of-game panel is shown and the player
             // stays in the arena. Otherwise the win exit runs with arenaState 2.
@@ -409,8 +516,10 @@ public class ArenaControl : MonoBehaviour {
         //Button escape
         if (Input.GetKeyDown(KeyCode.Escape)) {   
             if (!GlobalCtrl.isSetting && !GlobalCtrl.isConfirming) {
-                GlobalCtrl.SaveGameData(2);
-                GlobalCtrl.SaveChallengeData();
+                GlobalCtrl.SaveGameData(isArena ? 2 : 1);
+                if (isArena) {
+                    GlobalCtrl.SaveChallengeData();
+                }
                 GlobalCtrl.isSetting = true;
                 GlobalCtrl.isPause = true;
                 Time.timeScale = 0f;
@@ -457,8 +566,10 @@ public class ArenaControl : MonoBehaviour {
             AudioCenter.PlaySound(GlobalCtrl.buttonSound,GlobalCtrl.audioVolume);
         }
         // Same save-and-pause sequence as the Escape key, minus the dialog checks.
-        GlobalCtrl.SaveGameData(2);
-        GlobalCtrl.SaveChallengeData();
+        GlobalCtrl.SaveGameData(isArena ? 2 : 1);
+        if (isArena) {
+            GlobalCtrl.SaveChallengeData();
+        }
         GlobalCtrl.isSetting = true;
         GlobalCtrl.isPause = true;
         Time.timeScale = 0f;
@@ -648,6 +759,15 @@ public class ArenaControl : MonoBehaviour {
         // because isPause and timeScale are left alone.
         GlobalCtrl.isSetting = true;
         Instantiate(bagUI);
+    }
+
+    //Transfer Button
+    public void ButtonTransferPress() {
+        if(GlobalCtrl.playYX == 1) {
+            AudioCenter.PlaySound(GlobalCtrl.buttonSound,GlobalCtrl.audioVolume);
+        }
+        GlobalCtrl.isSetting = true;
+        Instantiate(transferUI);
     }
 
     //Help Button
@@ -924,6 +1044,9 @@ public class ArenaControl : MonoBehaviour {
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
             if (Physics.Raycast(ray, out hit)) {
+                if (!isArena && OpenMapWindow(hit.collider.gameObject)) {
+                    return;
+                }
                 // Clicking ground, untagged objects or the player clears any NPC selection and its
                 // circles.
                 if (hit.transform.tag.Equals("Scene") || hit.transform.tag.Equals("Untagged") || hit.transform.tag.Equals("Player")) {
@@ -968,6 +1091,11 @@ public class ArenaControl : MonoBehaviour {
                             return;
                         }
                     }
+                    // A non-hostile NPC on a map also opens its dialog.
+                    if (!isArena && !toJudge.redCircle.activeSelf) {
+                        GlobalCtrl.isSetting = true;
+                        Instantiate(npcDialogUI);
+                    }
                 }
             }
             else {
@@ -976,10 +1104,53 @@ public class ArenaControl : MonoBehaviour {
         }
     }
 
+    /// <summary>
+    /// Opens the window of a picked store, farm, house or unclaimed reward, which goes to its own
+    /// GlobalCtrl field rather than into selected. Returns false for anything else.
+    /// </summary>
+    private bool OpenMapWindow(GameObject picked) {
+        StoreControl store = picked.GetComponent<StoreControl>();
+        FarmCtrl farm = picked.GetComponent<FarmCtrl>();
+        RewardControl reward = picked.GetComponent<RewardControl>();
+        if (store) {
+            GlobalCtrl.selStore = picked;
+            store.UpdateToGlobal();
+            GlobalCtrl.isConfirming = true;
+            Instantiate(storeConfirmUI);
+        }
+        else if (farm) {
+            GlobalCtrl.selFarm = picked;
+            for (int i = 0; i < GlobalCtrl.cropsName.Length; i++) {
+                GlobalCtrl.cropsName[i] = farm.CropsName[i];
+            }
+            GlobalCtrl.isSetting = true;
+            Instantiate(farmUI);
+        }
+        else if (picked.GetComponent<HouseControl>()) {
+            GlobalCtrl.selHouse = picked;
+            GlobalCtrl.isSetting = true;
+            Instantiate(houseUI);
+        }
+        else if (reward) {
+            if (reward.rewardState == 0) {
+                GlobalCtrl.selReward = picked;
+                GlobalCtrl.isSetting = true;
+                Instantiate(rewardUI);
+            }
+        }
+        else {
+            return false;
+        }
+        return true;
+    }
+
     //Player State change
     private void UpdatePlayerState() {
         //lifeVal limit
-        if (GlobalCtrl.player.lifeCurrentVal <= GlobalCtrl.player.GetLifeLimitVal()*0.1f || GlobalCtrl.player.model.transform.position.y < -10f) {
+        if (!isArena && GlobalCtrl.player.lifeCurrentVal <= 0 && GlobalCtrl.playerLife > 0) {
+            Die();
+        }
+        if (isArena && (GlobalCtrl.player.lifeCurrentVal <= GlobalCtrl.player.GetLifeLimitVal()*0.1f || GlobalCtrl.player.model.transform.position.y < -10f)) {
             GlobalCtrl.player.animator.speed = 1f;
             GlobalCtrl.arenaState = 1;
             ClearSummons();

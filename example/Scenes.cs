@@ -36,6 +36,7 @@ namespace Example
         {
             Person("Guard", GlobalCtrl.Race.WARRIOR, n => { n.name = "卫兵"; n.nameEn = "Guard"; n.nameFan = "衛兵"; n.dialog = "欢迎来到战士之城。"; n.dialogEn = "Welcome to the warriors' city."; n.missionNameClient = "消灭野狼"; n.friendMoney = 0; n.limitMoney = 1000; n.level = 3; });
             Person("Merchant", GlobalCtrl.Race.CITIZEN, n => { n.name = "商人"; n.nameEn = "Merchant"; n.nameFan = "商人"; n.dialog = "生意兴隆。"; n.dialogEn = "Business is good."; n.limitMoney = 2000; n.level = 2; n.giftName = "胡萝卜"; });
+            Person("Bandit", GlobalCtrl.Race.ROBBER, n => { n.name = "强盗"; n.nameEn = "Bandit"; n.nameFan = "強盜"; n.isEnemy = 1; n.level = 1; n.lifeLimitVal = n.lifeCurrentVal = 100; n.attackVal = 10; n.money = 80; n.experience = 50; });
             Person("Wolf", GlobalCtrl.Race.MONSTER, n => { n.name = "野狼"; n.nameEn = "Wolf"; n.nameFan = "野狼"; n.isEnemy = 1; n.level = 1; n.lifeLimitVal = n.lifeCurrentVal = 120; n.attackVal = 15; n.money = 50; n.experience = 60; n.missionNameTarget = "消灭野狼"; });
         }
 
@@ -115,8 +116,9 @@ namespace Example
 
             Place("Guard", new Vector3(5, 0, 5));
             Place("Merchant", new Vector3(-5, 0, 5));
-            var wolf = Place("Wolf", new Vector3(30, 0, 30));
-            var drop = Loader.Spawn<RewardControl>("WolfDrop", r => { r.rewardNPC = wolf; r.rewardName = "小生命药水"; r.rewardName2 = "铁剑"; r.rewardName3 = "精灵腰带"; }, "Reward");
+            Place("Wolf", new Vector3(30, 0, 30));
+            var bandit = Place("Bandit", new Vector3(-30, 0, 30));
+            var drop = Loader.Spawn<RewardControl>("BanditDrop", r => { r.rewardNPC = bandit; r.rewardName = "小生命药水"; r.rewardName2 = "铁剑"; r.rewardName3 = "精灵腰带"; }, "Reward");
             drop.gameObject.AddComponent<SphereCollider>();
 
             Store("WeaponStore", 1, "武器店", "Weapons", "铁剑", "桃木丈", "铁剑S");

@@ -35,6 +35,7 @@ namespace Example
         static void RegisterPeople()
         {
             Person("Guard", GlobalCtrl.Race.WARRIOR, n => { n.name = "卫兵"; n.nameEn = "Guard"; n.nameFan = "衛兵"; n.dialog = "欢迎来到战士之城。"; n.dialogEn = "Welcome to the warriors' city."; n.missionNameClient = "消灭野狼"; n.friendMoney = 0; n.limitMoney = 1000; n.level = 3; });
+            Person("Captain", GlobalCtrl.Race.WARRIOR, n => { n.name = "队长"; n.nameEn = "Captain"; n.nameFan = "隊長"; n.dialog = "为了战士族！"; n.dialogEn = "For the warriors!"; n.missionNameClient = "干掉索伦"; n.limitMoney = 5000; n.level = 8; });
             Person("Merchant", GlobalCtrl.Race.CITIZEN, n => { n.name = "商人"; n.nameEn = "Merchant"; n.nameFan = "商人"; n.dialog = "生意兴隆。"; n.dialogEn = "Business is good."; n.limitMoney = 2000; n.level = 2; n.giftName = "胡萝卜"; });
             Person("Bandit", GlobalCtrl.Race.ROBBER, n => { n.name = "强盗"; n.nameEn = "Bandit"; n.nameFan = "強盜"; n.isEnemy = 1; n.level = 1; n.lifeLimitVal = n.lifeCurrentVal = 100; n.attackVal = 10; n.money = 80; n.experience = 50; });
             Person("Wolf", GlobalCtrl.Race.MONSTER, n => { n.name = "野狼"; n.nameEn = "Wolf"; n.nameFan = "野狼"; n.isEnemy = 1; n.level = 1; n.lifeLimitVal = n.lifeCurrentVal = 120; n.attackVal = 15; n.money = 50; n.experience = 60; n.missionNameTarget = "消灭野狼"; });
@@ -115,6 +116,7 @@ namespace Example
             Loader.Spawn<RotateControl>("Windmill");
 
             Place("Guard", new Vector3(5, 0, 5));
+            Place("Captain", new Vector3(0, 0, 8));
             Place("Merchant", new Vector3(-5, 0, 5));
             Place("Wolf", new Vector3(30, 0, 30));
             var bandit = Place("Bandit", new Vector3(-30, 0, 30));
@@ -127,7 +129,11 @@ namespace Example
             Store("AccessoryStore", 4, "饰品店", "Accessories", "精灵腰带", "铁戒", "木盾", "精炼石");
             Store("DrugStore", 5, "药店", "Drugs", "小生命药水", "生命药水", "大生命药水");
             Store("SkillStore", 6, "技能店", "Skills", "毒刃", "停战协议", "急速冲刺");
-            Store<Airport>("Airport", 5, "机场", "Airport").destinationName = new[] { "03CentralCity", "09WarriorCenter", "12MagicCenter", "", "", "" };
+            var airport = Store<Airport>("Airport", 5, "机场", "Airport");
+            airport.storeNameFan = "機場";
+            airport.destinationName = new[] { "大都市", "战士城", "魔法城", "", "", "" };
+            airport.destinationNameEn = new[] { "Central City", "Warrior City", "Magic City", "", "", "" };
+            airport.destinationNameFan = new[] { "大都市", "戰士城", "魔法城", "", "", "" };
             Store<Casino>("Casino", 4, "赌场", "Casino");
             Store<ReinforceStore>("ReinforceStore", 1, "强化店", "Reinforce");
 

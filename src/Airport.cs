@@ -116,9 +116,7 @@ public class Airport : MonoBehaviour
         {
             MoneyTxt.text = System.Convert.ToString("財富:$" + GlobalCtrl.player.money);
             curPriceTxt.text = System.Convert.ToString("價格:$" + price);
-            // Reuses storeName, as the Simplified branch does, since only the English branch has a
-            // separate storeNameEn.
-            storeNameTxt.text = GlobalCtrl.storeName;
+            storeNameTxt.text = GlobalCtrl.storeNameFan;
             ButtonGoTxt.text = "出發";
             titleTxt.text = "目的地";
             for (int i = 0; i < 6; i++)

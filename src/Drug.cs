@@ -904,7 +904,7 @@ public class Drug
             // set explicitly. It gives 1200 health for 1500.
             Drug drug = new Drug();
             drug.m_drugType = GlobalCtrl.DrugType.SUPER;
-            drug.m_textureIndex = 9;
+            drug.m_textureIndex = 8;
             drug.m_name = "彩虹水";
             drug.m_description = "1秒内恢复1200点生命值。";
             drug.m_nameEn = "Rainbow water";

@@ -300,8 +300,10 @@ public class FarmCtrlDlg : MonoBehaviour
         {
             AudioCenter.PlaySound(GlobalCtrl.menuSound, GlobalCtrl.audioVolume, 0, 1);
         }
-        // Without a selection, only a prompt is shown and no money changes.
-        if(curSel == 0)
+        // On an unowned plot the button buys the plot for FarmPrice. On an owned one it plants the
+        // chosen crop; without a selection, only a prompt is shown and no money changes.
+        FarmInfo farm = GlobalCtrl.player.listFarm[FarmIndex];
+        if(curSel == 0 && farm.m_owner == 1)
         {
             if(GlobalCtrl.languageVer == 1)
             {
@@ -320,14 +322,18 @@ public class FarmCtrlDlg : MonoBehaviour
             }
             return;
         }
-        else if(curSel >= 1 && curSel <= 3)
+        else
         {
-            // The dictionary indexer throws if the name is absent; UpdateAllGoods hides such
-            // slots, so their buttons cannot be pressed to set curSel.
-            Crops cr = GlobalCtrl.dicCrops[GlobalCtrl.cropsName[curSel-1]];
+            int price = FarmPrice;
+            if(farm.m_owner == 1)
+            {
+                // The dictionary indexer throws if the name is absent; UpdateAllGoods hides such
+                // slots, so their buttons cannot be pressed to set curSel.
+                price = GlobalCtrl.dicCrops[GlobalCtrl.cropsName[curSel-1]].m_price;
+            }
             // Example: with money 150 and a price of 200, the not-enough message shows and nothing
             // is deducted; with money 250, money drops to 50.
-            if(GlobalCtrl.player.money < cr.m_price)
+            if(GlobalCtrl.player.money < price)
             {
                 if(GlobalCtrl.languageVer == 1)
                 {
@@ -346,11 +352,19 @@ public class FarmCtrlDlg : MonoBehaviour
                 }
                 return;
             }
-            GlobalCtrl.player.money -= cr.m_price;
+            GlobalCtrl.player.money -= price;
+            if(farm.m_owner == 0)
+            {
+                farm.m_owner = 1;
+            }
+            else
+            {
+                farm.m_farming = 1;
+                farm.m_plantTime = GlobalCtrl.gameTime;
+            }
         }
-        // Reached only after a deduction, because curSel 0 returns above and the crop buttons only
-        // ever set 1 to 3. UpdateSelectInfo then shows the reduced wealth and, on an owned and
-        // planted plot, the success message.
+        // Reached only after a deduction. UpdateSelectInfo then shows the reduced wealth and, on an
+        // owned and planted plot with a crop chosen, the success message.
         buySuccess = true;
         UpdateAllGoods();
         UpdateSelectInfo();

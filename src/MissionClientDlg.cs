@@ -302,11 +302,11 @@ public class MissionClientDlg : MonoBehaviour
                         GlobalCtrl.player.attackVal = GlobalCtrl.player.attackVal + 80.0f;
                         GlobalCtrl.getNewFriend = true;
                     }
-                    else if (GlobalCtrl.dicMission[GlobalCtrl.clientMissionName].m_race == GlobalCtrl.Race.HUMAN)
+                    else if (GlobalCtrl.dicMission[GlobalCtrl.clientMissionName].m_race == GlobalCtrl.Race.WARRIOR)
                     {
-                        // Human keeps the current model and changes only relationships: Human
+                        // Warrior keeps the current model and changes only relationships: Warrior
                         // becomes 1, Ghost -1, and the life limit rises by 700.
-                        GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.HUMAN] = 1;
+                        GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.WARRIOR] = 1;
                         GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.GHOST] = -1;
                         GlobalCtrl.player.lifeLimitVal = GlobalCtrl.player.lifeLimitVal + 700.0f;
                         GlobalCtrl.getNewFriend = true;
@@ -331,9 +331,9 @@ public class MissionClientDlg : MonoBehaviour
                     }
                     else if (GlobalCtrl.dicMission[GlobalCtrl.clientMissionName].m_race == GlobalCtrl.Race.GHOST)
                     {
-                        // Ghost sets Human to -1 and adds 0.1 to nightFactor.
+                        // Ghost sets Warrior to -1 and adds 0.1 to nightFactor.
                         GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.GHOST] = 1;
-                        GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.HUMAN] = -1;
+                        GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.WARRIOR] = -1;
                         GlobalCtrl.player.nightFactor += 0.1f;
                         GlobalCtrl.getNewFriend = true;
                     }

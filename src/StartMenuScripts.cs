@@ -52,6 +52,7 @@ public class StartMenuScripts : MonoBehaviour {
 
             SceneCtrl.InitAllSceneState();
             Equipment.InitAllEquipment();
+            Crops.InitAllWeapon();
             Drug.InitAllDrug();
             Mission.InitAllMission();
             StoryControl.InitAllStory();

@@ -62,7 +62,7 @@ public abstract class GameTest : IDisposable
     {
         host.Start();
         Run("press StartMenuScripts.NewStoryGamePress");
-        if (GlobalCtrl.isConfirming && Host.Show().Contains("ConfirmDlg")) Run("press ConfirmDlg.ButtonOKPress");
+        if (GlobalCtrl.isConfirming && host.Run("show").Contains("ConfirmDlg")) Run("press ConfirmDlg.ButtonOKPress");
         Run("press DifficultyDlg.ButtonEasyPress", "press RaceChoose." + race, "type InputNameDlg.NameText Alice", "press InputNameDlg.ButtonOKPress", "frames 2");
     }
 

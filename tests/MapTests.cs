@@ -58,7 +58,7 @@ public class MapTests : GameTest
     {
         GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.CITIZEN] = 0;
         Run("pick Merchant", "press NPCDialog.ButtonAttackPress");
-        Assert.Contains("ConfirmDlg", Host.Show());
+        Assert.Contains("ConfirmDlg", host.Run("show"));
         Run("press ConfirmDlg.ButtonOKPress");
         Assert.Equal(-1, GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.CITIZEN]);
         Assert.False(GlobalCtrl.isConfirmingEnemy || GlobalCtrl.confirmRetVal);
@@ -80,6 +80,6 @@ public class MapTests : GameTest
         Run("frames 2");
         Assert.Equal(0, GlobalCtrl.playerLife);
         Assert.NotNull(Find<GameEnd>());
-        Assert.DoesNotContain("Win", Host.Show());
+        Assert.DoesNotContain("Win", host.Run("show"));
     }
 }

@@ -12,10 +12,10 @@ public class NewGameTests : GameTest
     {
         host.Start();
         Assert.Equal("StartMenu", Host.Scene);
-        Assert.Contains("新 游 戏", Host.Show());
+        Assert.Contains("新 游 戏", host.Run("show"));
         Assert.Contains("no active control", host.Run("press StartMenuScripts.ContinuePress"));
         Run("press StartMenuScripts.EnglishPress");
-        Assert.Contains("New Game", Host.Show());
+        Assert.Contains("New Game", host.Run("show"));
         Assert.Equal(2, GlobalCtrl.languageVer);
     }
 
@@ -26,7 +26,7 @@ public class NewGameTests : GameTest
         Relaunch();
         host.Start();
         Run("press StartMenuScripts.NewStoryGamePress");
-        Assert.Contains("开始新游戏将消除原有游戏记录", Host.Show());
+        Assert.Contains("开始新游戏将消除原有游戏记录", host.Run("show"));
         Run("press ConfirmDlg.ButtonOKPress");
         Assert.NotNull(Find<DifficultyDlg>());
     }
@@ -37,7 +37,7 @@ public class NewGameTests : GameTest
         host.Start();
         Run("press StartMenuScripts.NewStoryGamePress", "press DifficultyDlg.ButtonHardPress", "press RaceChoose.ButtonMagePress");
         Assert.Equal(3, GlobalCtrl.tmpRaceIndex);
-        Assert.Contains("魔法族（困难）", Host.Show());
+        Assert.Contains("魔法族（困难）", host.Run("show"));
     }
 
     [Fact]
@@ -46,7 +46,7 @@ public class NewGameTests : GameTest
         host.Start();
         Run("press StartMenuScripts.NewStoryGamePress", "press DifficultyDlg.ButtonNormalPress", "press RaceChoose.ButtonFairyPress",
             "type InputNameDlg.NameText 我是GM", "press InputNameDlg.ButtonOKPress");
-        Assert.Contains("非法字符", Host.Show());
+        Assert.Contains("非法字符", host.Run("show"));
         Assert.True(GlobalCtrl.isConfirming);
         Run("key Escape");
         Assert.Equal("StartMenu", Host.Scene);

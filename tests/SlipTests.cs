@@ -1,0 +1,67 @@
+using Example;
+using UnityEngine;
+using Xunit;
+
+public class SlipTests : GameTest
+{
+    void OpenFarm()
+    {
+        NewGame();
+        Run("press GameGuideUI.ButtonClosePress", "pick Farm");
+    }
+
+    [Fact]
+    public void TheFarmWindowOffersTheCrops()
+    {
+        OpenFarm();
+        Assert.Equal(5, GlobalCtrl.dicCrops.Count);
+        Assert.Contains("PriceTxt[2]", host.Run("show"));
+    }
+
+    [Fact]
+    public void AFarmPlotIsBoughtThenPlanted()
+    {
+        OpenFarm();
+        var plot = GlobalCtrl.player.listFarm[0];
+        Run("press FarmCtrlDlg.ButtonPlantPress");
+        Assert.Equal((1, 0, 14500), (plot.m_owner, plot.m_farming, GlobalCtrl.player.money));
+        Run("press FarmCtrlDlg.ButtonPlantPress");
+        Assert.Equal((0, 14500), (plot.m_farming, GlobalCtrl.player.money));
+        Run("press FarmCtrlDlg.ButtonCrop2Press", "press FarmCtrlDlg.ButtonPlantPress");
+        Assert.Equal(1, plot.m_farming);
+        Assert.Equal(14500 - GlobalCtrl.dicCrops["辣椒"].m_price, GlobalCtrl.player.money);
+        GlobalCtrl.player.money = 1;
+        GlobalCtrl.player.listFarm[0] = new FarmInfo();
+        Run("press FarmCtrlDlg.ButtonPlantPress");
+        Assert.Equal(0, GlobalCtrl.player.listFarm[0].m_owner);
+    }
+
+    [Fact]
+    public void TheAirportShowsItsTraditionalNameIn繁体()
+    {
+        NewGame();
+        GlobalCtrl.languageVer = 3;
+        Run("press GameGuideUI.ButtonClosePress", "pick Airport", "press StoreConfirmDlg.ButtonBuyPress");
+        Assert.Contains("Airport/storeNameTxt: 機場", host.Run("show"));
+    }
+
+    [Fact]
+    public void JoiningTheWarriorsSetsTheRelationAndTheBonus()
+    {
+        NewGame("ButtonNonePress");
+        Run("press GameGuideUI.ButtonClosePress");
+        float life = GlobalCtrl.player.lifeLimitVal;
+        Run("pick Captain", "press NPCDialog.ButtonMissionPress", "press MissionClientDlg.ButtonAcceptPress");
+        Assert.Equal(1, GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.WARRIOR]);
+        Assert.Equal(-1, GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.GHOST]);
+        Assert.Equal(life + 700, GlobalCtrl.player.lifeLimitVal);
+    }
+
+    [Fact]
+    public void RainbowWaterHasItsOwnIcon()
+    {
+        host.Start();
+        Assert.Equal(8, GlobalCtrl.dicDrugs["彩虹水"].m_textureIndex);
+        Assert.NotEqual(GlobalCtrl.dicDrugs["超神水"].m_textureIndex, GlobalCtrl.dicDrugs["彩虹水"].m_textureIndex);
+    }
+}

@@ -51,6 +51,7 @@ namespace Example
                 case "touch":
                     var t = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                     return Touch(float.Parse(t[1], CultureInfo.InvariantCulture), float.Parse(t[2], CultureInfo.InvariantCulture), t.Length > 3 ? int.Parse(t[3]) : 10);
+                case "drag": return Drag(arg1, rest);
                 case "frames": Engine.Frames(int.Parse(arg1)); return "";
                 case "show": Engine.Frame(); return Show();
                 case "state": return State();
@@ -105,14 +106,32 @@ namespace Example
         /// <summary>A tap on a scene object: the pointer is over it, not over the UI, and the finger lifts.</summary>
         public string Pick(string name)
         {
-            var go = Object.FindObjectsOfTypeAll<Transform>().Select(t => t.gameObject)
-                .Where(g => g.activeInHierarchy && g.name == name).OrderByDescending(g => g.GetInstanceID()).FirstOrDefault();
+            var go = Named(name);
             if (!go) return "no object " + name;
             Engine.PointerTarget = () => go;
             if (EventSystem.current) { EventSystem.current.pointerOverUI = false; EventSystem.current.SetSelectedGameObject(null); }
             Input.Click(new Vector3(Screen.width / 2f, Screen.height / 2f, 0));
             Engine.Frame();
             Engine.PointerTarget = null;
+            return "";
+        }
+
+        /// <summary>The newest live object of that name; an empty bag slot, hidden, is still a place to drop on.</summary>
+        static GameObject Named(string name, bool hiddenToo = false) => Object.FindObjectsOfTypeAll<Transform>().Select(t => t.gameObject)
+            .Where(g => (hiddenToo || g.activeInHierarchy) && g.name == name).OrderByDescending(g => g.GetInstanceID()).FirstOrDefault();
+
+        /// <summary>A long press on one UI object, then a drag onto another and a release.</summary>
+        public string Drag(string from, string to)
+        {
+            GameObject a = Named(from), b = Named(to, true);
+            if (!a || !b) return "no object " + (!a ? from : to);
+            var es = EventSystem.current;
+            es.SetSelectedGameObject(a);
+            es.pointerOverUI = true;
+            for (int i = 0; i < 10; i++) { Input.SetTouches(new UnityEngine.Touch { position = a.transform.position }); Engine.Frame(); }
+            for (int i = 0; i < 2; i++) { Input.SetTouches(new UnityEngine.Touch { position = b.transform.position, phase = TouchPhase.Moved }); Engine.Frame(); }
+            Engine.Frame();
+            es.pointerOverUI = false;
             return "";
         }
 

@@ -67,6 +67,7 @@ namespace Example
         public static void Fill(Component c)
         {
             var type = c.GetType();
+            int arrays = 0;
             foreach (var f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
                 if (IsEngine(f.DeclaringType)) continue;
@@ -80,8 +81,16 @@ namespace Example
                 }
                 else if (ft.IsArray && typeof(Object).IsAssignableFrom(ft.GetElementType()) && v is Array arr)
                 {
+                    // Each array is laid out on screen as a grid of its own, five a row.
+                    arrays++;
                     for (int i = 0; i < arr.Length; i++)
-                        if (!(arr.GetValue(i) as Object)) arr.SetValue(Placeholder(ft.GetElementType(), $"{f.Name}[{i}]", c.gameObject), i);
+                    {
+                        if (arr.GetValue(i) as Object) continue;
+                        var o = Placeholder(ft.GetElementType(), $"{f.Name}[{i}]", c.gameObject);
+                        var t = (o as GameObject)?.transform ?? (o as Component)?.transform;
+                        if (t != null && t.parent == c.transform) t.localPosition = new Vector3(600 * arrays + 100 * (i % 5), 100 + 100 * (i / 5), 0);
+                        arr.SetValue(o, i);
+                    }
                 }
             }
             Wire(c);

@@ -34,10 +34,11 @@ namespace Example
         /// <summary>The people of the maps, as prefabs Resources.Load finds by name (the challenger, companions after a reload).</summary>
         static void RegisterPeople()
         {
-            Person("Guard", GlobalCtrl.Race.WARRIOR, n => { n.name = "卫兵"; n.nameEn = "Guard"; n.nameFan = "衛兵"; n.dialog = "欢迎来到战士之城。"; n.dialogEn = "Welcome to the warriors' city."; n.missionNameClient = "消灭野狼"; n.friendMoney = 0; n.limitMoney = 1000; n.level = 3; });
+            Person("Guard", GlobalCtrl.Race.WARRIOR, n => { n.name = "卫兵"; n.nameEn = "Guard"; n.nameFan = "衛兵"; n.dialog = "欢迎来到战士之城。"; n.dialogEn = "Welcome to the warriors' city."; n.dialogFan = "歡迎來到戰士之城。"; n.missionNameClient = "消灭野狼"; n.friendMoney = 0; n.limitMoney = 1000; n.level = 3; });
             Person("Captain", GlobalCtrl.Race.WARRIOR, n => { n.name = "队长"; n.nameEn = "Captain"; n.nameFan = "隊長"; n.dialog = "为了战士族！"; n.dialogEn = "For the warriors!"; n.missionNameClient = "干掉索伦"; n.limitMoney = 5000; n.level = 8; });
-            Person("Merchant", GlobalCtrl.Race.CITIZEN, n => { n.name = "商人"; n.nameEn = "Merchant"; n.nameFan = "商人"; n.dialog = "生意兴隆。"; n.dialogEn = "Business is good."; n.limitMoney = 2000; n.level = 2; n.giftName = "胡萝卜"; });
+            Person("Merchant", GlobalCtrl.Race.CITIZEN, n => { n.name = "商人"; n.nameEn = "Merchant"; n.nameFan = "商人"; n.dialog = "生意兴隆。"; n.dialogEn = "Business is good."; n.dialogFan = "生意興隆。"; n.limitMoney = 2000; n.level = 2; n.giftName = "金戒"; });
             Person("Bandit", GlobalCtrl.Race.ROBBER, n => { n.name = "强盗"; n.nameEn = "Bandit"; n.nameFan = "強盜"; n.isEnemy = 1; n.level = 1; n.lifeLimitVal = n.lifeCurrentVal = 100; n.attackVal = 10; n.money = 80; n.experience = 50; });
+            Person("Sauron", GlobalCtrl.Race.GHOST, n => { n.name = "索伦"; n.nameEn = "Sauron"; n.nameFan = "索倫"; n.isBoss = true; n.level = 2; n.lifeLimitVal = n.lifeCurrentVal = 100; n.attackVal = 5; n.experience = 500; n.money = 1000; });
             Person("Wolf", GlobalCtrl.Race.MONSTER, n => { n.name = "野狼"; n.nameEn = "Wolf"; n.nameFan = "野狼"; n.isEnemy = 1; n.level = 1; n.lifeLimitVal = n.lifeCurrentVal = 120; n.attackVal = 15; n.money = 50; n.experience = 60; n.missionNameTarget = "消灭野狼"; });
         }
 
@@ -56,9 +57,11 @@ namespace Example
             Engine.Resources[objectName] = go;
         }
 
+        /// <summary>One of the people placed in this map, which is their home scene.</summary>
         static GameObject Place(string objectName, Vector3 at)
         {
             var go = (GameObject)Object.Instantiate(Engine.Resources[objectName]);
+            go.GetComponent<NPCControl>().initSceneName = SceneCtrl.curSceneName;
             go.transform.position = at;
             return go;
         }
@@ -118,7 +121,10 @@ namespace Example
             Place("Guard", new Vector3(5, 0, 5));
             Place("Captain", new Vector3(0, 0, 8));
             Place("Merchant", new Vector3(-5, 0, 5));
-            Place("Wolf", new Vector3(30, 0, 30));
+            var wolf = Place("Wolf", new Vector3(30, 0, 30));
+            Place("Sauron", new Vector3(60, 0, -60));
+            Loader.Spawn<RewardControl>("WolfDrop", r => { r.rewardNPC = wolf; r.missionName = "消灭野狼"; r.rewardName2 = "小生命药水"; r.rewardName3 = "铁戒"; r.missionRewardName = "铁剑S"; }, "Reward")
+                .gameObject.AddComponent<SphereCollider>();
             var bandit = Place("Bandit", new Vector3(-30, 0, 30));
             var drop = Loader.Spawn<RewardControl>("BanditDrop", r => { r.rewardNPC = bandit; r.rewardName = "小生命药水"; r.rewardName2 = "铁剑"; r.rewardName3 = "精灵腰带"; }, "Reward");
             drop.gameObject.AddComponent<SphereCollider>();

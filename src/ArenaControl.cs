@@ -355,8 +355,11 @@ public class ArenaControl : MonoBehaviour {
                 friend.name = friendName;
                 GlobalCtrl.player.listFriend[i] = friend;
             }
-            if (friend && !GlobalCtrl.listNPC.Contains(friend)) {
-                friend.transform.position = model.position + new Vector3(1.5f * (i + 1), 0, 0);
+            if (!friend) {
+                continue;
+            }
+            friend.transform.position = model.position + new Vector3(1.5f * (i + 1), 0, 0);
+            if (!GlobalCtrl.listNPC.Contains(friend)) {
                 GlobalCtrl.listNPC.Add(friend);
                 GlobalCtrl.listNPCCtrl.Add(friend.GetComponent<NPCControl>());
             }

@@ -204,7 +204,7 @@ public class MissionClientDlg : MonoBehaviour
                 }
                 return;   
             }
-            // Fairy checks raceState[1] against 40, so 39 is refused. Human missions have no check
+            // Fairy checks raceState[1] against 40, so 39 is refused. Warrior missions have no check
             // in this chain, so they pass once the relationship check does.
             if (GlobalCtrl.dicMission[GlobalCtrl.clientMissionName].m_race == GlobalCtrl.Race.FAIRY && GlobalCtrl.player.raceState[1] < 40)
             {

@@ -142,11 +142,17 @@ public class PeopleTests : GameTest
     }
 
     [Fact]
-    public void SurrenderAsksThenLeavesTheArena()
+    public void SurrenderOrALossLeavesTheArena()
     {
         Run("pick Guard", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
         Run("press ArenaControl.ButtonSurrenderPress", "press ConfirmDlg.ButtonOKPress", "frames 2");
         Assert.Equal("09WarriorCenter", Host.Scene);
+        Run("pick Guard", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Assert.Equal("29Arena", Host.Scene);
+        P.lifeCurrentVal = 1;
+        Run("frames 2");
+        Assert.Equal("09WarriorCenter", Host.Scene);
+        Assert.Equal(9, GlobalCtrl.playerLife);
     }
 
     [Fact]

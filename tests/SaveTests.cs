@@ -64,6 +64,29 @@ public class SaveTests : GameTest
     }
 
     [Fact]
+    public void CritLifeStealAndSplashComeOnlyFromGearThatHasThem()
+    {
+        host.Start();
+        var p = GlobalCtrl.player;
+        Skill.critImprove = 2; Skill.critDurTime = 5; Skill.bloodImprove = 0.5f; Skill.bloodDurTime = 5;
+        Skill.splashImprove = 0.3f; Skill.splashDurTime = 5;
+        float plain = p.GetShowAttackVal(true);
+        UnityEngine.Random.InitState(1);
+        for (int i = 0; i < 50; i++) Assert.Equal(plain, p.GetAttackVal(true));
+        Assert.False(GlobalCtrl.criticalStrike);
+        Assert.Equal((0f, 0f), (p.GetBloodSuckVal(100), p.GetSplashVal()));
+        p.curWeaponName = "野人棒";
+        float hit = p.GetShowAttackVal(true), best = 0;
+        for (int i = 0; i < 50; i++) best = Mathf.Max(best, p.GetAttackVal(true));
+        Assert.True(GlobalCtrl.criticalStrike);
+        Assert.Equal(hit * (1 + 1 + 2), best, 2);
+        p.curWeaponName = "提尔锋";
+        Assert.Equal(55f, p.GetBloodSuckVal(100), 2);
+        p.curWeaponName = "波斯长斧";
+        Assert.Equal(0.4f, p.GetSplashVal(), 2);
+    }
+
+    [Fact]
     public void RefreshMissionListFreesClosedSlots()
     {
         host.Start();

@@ -156,6 +156,21 @@ public class PeopleTests : GameTest
     }
 
     [Fact]
+    public void ADuelSavedInTheArenaResumesWithItsChallenger()
+    {
+        Run("pick Guard", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Npc("Guard").lifeCurrentVal = 7;
+        Run("key Escape");
+        Relaunch();
+        host.Start();
+        Run("press StartMenuScripts.ContinuePress", "frames 1");
+        Assert.Equal("29Arena", Host.Scene);
+        var guard = GlobalCtrl.listNPCCtrl.Single(n => n.gameObject.name == "Guard");
+        Assert.True(guard.lifeCurrentVal < 8);
+        Assert.Equal(("09WarriorCenter", 25f), (GlobalCtrl.preSceneName, GlobalCtrl.playerPX));
+    }
+
+    [Fact]
     public void SkillSlotsCostManaAndCoolDownAndDrugSlotsAreUsedUp()
     {
         P.showSkill[0] = "急速冲刺"; P.showSkill[1] = "亡灵召唤"; P.showDrug[0] = "小生命药水";

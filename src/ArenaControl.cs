@@ -6,9 +6,9 @@
  * frame, Update first handles the arena's three ways out (surrender, win, loss), which all save and
  * load GlobalCtrl.preSceneName, or on a map a confirmed attack and the player's death. It then steps
  * the notification, skill, player, target panel, day/night, melee and picking logic in a fixed
- * order. Picking on a map opens the window of the NPC, store, farm, house or reward picked. UI button handlers cast skills through ExecuteSkills
- * and use potions through ExecuteDrugs, and both work through the timed Skill fields that
- * UpdateSkillState counts down.
+ * order. Picking on a map opens the window of the NPC, store, farm, house or reward picked. UI
+ * button handlers cast skills through ExecuteSkills and use potions through ExecuteDrugs, and both
+ * work through the timed Skill fields that UpdateSkillState counts down.
  */
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -223,7 +223,7 @@ public class ArenaControl : MonoBehaviour {
 
         // New duel: place the player at SceneCtrl.newScenePos, save, refill life and magic, and
         // spawn the challenger prefab named by GlobalCtrl.challengerName. isTranScene is cleared
-        // so a later reload of this scene resumes instead.
+        // so a later reload of this scene resumes instead. On a map PlaceOnMap places the player.
         if (!isArena) {
             PlaceOnMap();
         }
@@ -455,6 +455,7 @@ public class ArenaControl : MonoBehaviour {
         // confirmRetVal is the one-shot answer of the surrender dialog. arenaState 3 marks
         // surrender. The win (2) and loss (1) exits repeat this same sequence with a different
         // arenaState.
+        // On a map the one-shot answer that counts here is the attack confirm NPCDialog opened.
         if (!isArena && GlobalCtrl.confirmRetVal && GlobalCtrl.isConfirmingEnemy) {
             DeclareWar();
         }

@@ -149,8 +149,13 @@ namespace Example
                 Input.SetTouches(new UnityEngine.Touch { position = new Vector2(x, y), phase = TouchPhase.Moved });
                 Engine.Frame();
             }
+            // The finger lifts off the pad: a mouse-up over the joystick, which the scene swallows after a walk.
             pad.OnPointerUp(down);
+            var es = EventSystem.current;
+            if (es) { es.SetSelectedGameObject(pad.gameObject); es.pointerOverUI = true; }
+            Input.Click(new Vector3(x, y, 0));
             Engine.Frame();
+            if (es) es.pointerOverUI = false;
             return "";
         }
 

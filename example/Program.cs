@@ -13,7 +13,13 @@ namespace Example
             string line;
             while ((line = Console.ReadLine()) != null)
             {
-                if (line.Trim() == "quit" || UnityEngine.Application.quitRequested) break;
+                if (UnityEngine.Application.quitRequested) break;
+                if (line.Trim() == "quit")
+                {
+                    // The player leaves the app: it goes to the background first, as on a phone.
+                    UnityEngine.Engine.Broadcast("OnApplicationPause", true);
+                    break;
+                }
                 if (line.Trim() == "" || line.TrimStart().StartsWith("#")) continue;
                 Console.WriteLine("> " + line.Trim());
                 try

@@ -112,7 +112,8 @@ namespace Example
 
         static void Map(string name)
         {
-            Controller(name);
+            // A map's HUD has no surrender button: surrender is the arena's.
+            Controller(name).transform.Find("ButtonSurrenderPress").gameObject.SetActive(false);
             var terrain = new GameObject("Terrain");
             terrain.AddComponent<Terrain>();
             Loader.Spawn<MapControl>("MiniMap").GetComponent<RectTransform>().sizeDelta = new Vector2(200, 200);

@@ -188,6 +188,10 @@ public class PeopleTests : GameTest
         Run("press ArenaControl.ButtonDrug1Press", "frames 30");
         Assert.Equal("", P.showDrug[0]);
         Assert.True(P.lifeCurrentVal > 100);
+        var summon = GlobalCtrl.listSummonCtrl.First(s => s.gameObject.activeSelf);
+        summon.lifeCurrentVal = 1;
+        Run("frames 60");
+        Assert.False(summon.gameObject.activeSelf);
     }
 
     [Fact]
@@ -247,7 +251,13 @@ public class PeopleTests : GameTest
         var shown = host.Run("show");
         Assert.Contains("Alice", shown);
         Assert.Contains(GlobalCtrl.killScores.ToString(), shown);
-        GlobalCtrl.languageVer = 2;
+        Assert.Contains("战王", shown);
+        foreach (var (lang, honour) in new[] { (2, "Warrior King"), (3, "戰王") })
+        {
+            GlobalCtrl.languageVer = lang;
+            Object.Instantiate(Loader.Prefab(typeof(GameEnd)));
+            Assert.Contains(honour, host.Run("show"));
+        }
         Run("press GameEnd.ClosePress", "frames 1");
         Assert.Equal("StartMenu", Host.Scene);
         Assert.Equal(1, GlobalCtrl.firstGame);

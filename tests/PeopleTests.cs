@@ -120,6 +120,21 @@ public class PeopleTests : GameTest
         Assert.Contains(guard, GlobalCtrl.listNPC);
         Run("frames 60");
         Assert.True(Vector3.Distance(guard.transform.position, P.model.transform.position) < 6);
+        GlobalCtrl.SaveGameData(1);
+        Relaunch();
+        host.Start();
+        Run("press StartMenuScripts.ContinuePress", "frames 1");
+        Assert.True(P.listFriend[0]);
+        Assert.Equal("Guard", P.listFriend[0].name);
+        Assert.Contains(P.listFriend[0], GlobalCtrl.listNPC);
+    }
+
+    [Fact]
+    public void FriendshipIsKeptWhenTheSceneIsLeftAndEnteredAgain()
+    {
+        Npc("Merchant").friendMoney = 700;
+        ReloadMap();
+        Assert.Equal(700, Npc("Merchant").friendMoney);
     }
 
     [Fact]

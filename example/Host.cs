@@ -54,7 +54,7 @@ namespace Example
                 case "drag": return Drag(arg1, rest);
                 case "frames": Engine.Frames(int.Parse(arg1)); return "";
                 case "show": Engine.Frame(); return Show();
-                case "state": return State();
+                case "state": Engine.Frame(); return State();
                 default: return "unknown command: " + parts[0];
             }
         }

@@ -39,9 +39,7 @@ namespace UnityEngine
         }
 
         public T Call<T>(string method, params object[] args) => (T)Wrap(Invoke(method, false, args));
-        public void Call(string method, params object[] args) => Invoke(method, false, args);
         public T CallStatic<T>(string method, params object[] args) => (T)Wrap(Invoke(method, true, args));
-        public void CallStatic(string method, params object[] args) => Invoke(method, true, args);
         public T GetStatic<T>(string field)
         {
             var f = type.GetField(field, BindingFlags.Public | BindingFlags.Static) ?? throw new Exception("java.lang.NoSuchFieldError: " + field);

@@ -22,7 +22,6 @@ namespace UnityEngine
         public readonly HashSet<string> oneShot = new HashSet<string>();
         public float clipLength = 1f;
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
-        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
         string state = "idle";
         float time;
 
@@ -33,11 +32,7 @@ namespace UnityEngine
             if (old != v) Choose(v ? n : null);
         }
         public bool GetBool(string n) => bools.TryGetValue(n, out var b) && b;
-        public void SetFloat(string n, float v) => floats[n] = v;
-        public float GetFloat(string n) => floats.TryGetValue(n, out var f) ? f : 0f;
         public void SetTrigger(string n) => Enter(states.TryGetValue(n, out var s) ? s : n.ToLowerInvariant());
-        public void ResetTrigger(string n) { }
-        public void Play(string s) => Enter(s);
 
         void Choose(string raised)
         {
@@ -65,21 +60,15 @@ namespace UnityEngine.AI
     /// <summary>Walks its object straight toward the destination at its speed (no navmesh).</summary>
     public class NavMeshAgent : Behaviour
     {
-        public float speed = 3.5f, stoppingDistance, angularSpeed = 120f, acceleration = 8f, radius = 0.5f;
-        public bool isStopped, updateRotation = true;
+        public float speed = 3.5f, stoppingDistance;
         Vector3 dest;
         bool hasPath;
         public Vector3 destination { get => dest; set { dest = value; hasPath = true; } }
-        public bool SetDestination(Vector3 d) { destination = d; return true; }
-        public void ResetPath() { hasPath = false; }
-        public float remainingDistance => hasPath ? Vector3.Distance(Flat(transform.position), Flat(dest)) : 0f;
-        public Vector3 velocity { get; private set; }
         static Vector3 Flat(Vector3 v) => new Vector3(v.x, 0, v.z);
 
         internal override void Tick(float dt)
         {
-            velocity = Vector3.zero;
-            if (!enabled || isStopped || !hasPath) return;
+            if (!enabled || !hasPath) return;
             var pos = transform.position;
             var to = Flat(dest) - Flat(pos);
             float dist = to.magnitude;
@@ -88,10 +77,9 @@ namespace UnityEngine.AI
             if (step <= 0) return;
             var dir = to / dist;
             transform.position = pos + dir * step;
-            velocity = dir * speed;
-            if (updateRotation) transform.rotation = Quaternion.LookRotation(dir);
+            transform.rotation = Quaternion.LookRotation(dir);
         }
     }
 
-    public class NavMeshObstacle : Behaviour { public bool carving; }
+    public class NavMeshObstacle : Behaviour { }
 }

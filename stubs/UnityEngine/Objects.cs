@@ -92,7 +92,6 @@ namespace UnityEngine
             active = value;
             if (value && !IsPrefabPart) Engine.Activated(this);
         }
-        public bool CompareTag(string t) => tag == t;
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type type)
@@ -106,20 +105,11 @@ namespace UnityEngine
         }
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
         public Component GetComponent(Type t) => components.FirstOrDefault(t.IsInstanceOfType);
-        public T GetComponentInChildren<T>()
-        {
-            var c = GetComponent<T>();
-            if (c != null) return c;
-            foreach (var ch in transform.children) { c = ch.gameObject.GetComponentInChildren<T>(); if (c != null) return c; }
-            return default;
-        }
-        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
         public static GameObject Find(string name)
             => Engine.Live.FirstOrDefault(g => g.activeInHierarchy && g.name == name);
         public static GameObject[] FindGameObjectsWithTag(string tag)
             => Engine.Live.Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
-        public static GameObject FindWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
     }
 
     public class Component : Object
@@ -133,21 +123,16 @@ namespace UnityEngine
         public override string name { get => gameObject != null ? gameObject.name : base.name; set { if (gameObject != null) gameObject.name = value; else base.name = value; } }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public Component GetComponent(Type t) => gameObject.GetComponent(t);
-        public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
-        public T[] GetComponents<T>() => gameObject.GetComponents<T>();
-        public bool CompareTag(string t) => gameObject.tag == t;
     }
 
     public class Behaviour : Component
     {
         public bool enabled = true;
-        public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour
     {
         internal bool started;
-        public static void print(object message) => Debug.Log(message);
     }
 
     public enum Space { World, Self }
@@ -158,7 +143,7 @@ namespace UnityEngine
         Transform parentT;
         public Vector3 localPosition;
         public Quaternion rotation = Quaternion.identity;
-        public Vector3 localScale = Vector3.one;
+        public Vector3 localScale = new Vector3(1, 1, 1);
 
         public Transform parent { get => parentT; set => SetParent(value); }
         public void SetParent(Transform p)
@@ -174,34 +159,22 @@ namespace UnityEngine
             get => parentT == null ? localPosition : parentT.position + localPosition;
             set => localPosition = parentT == null ? value : value - parentT.position;
         }
-        public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
         public Transform Find(string n) => children.FirstOrDefault(c => c.name == n);
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 forward => rotation * Vector3.forward;
-        public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
 
         public void Translate(Vector3 v) => Translate(v, Space.Self);
         public void Translate(Vector3 v, Space space) => position += space == Space.World ? v : rotation * v;
-        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
-        public void Translate(float x, float y, float z, Space space) => Translate(new Vector3(x, y, z), space);
-        public void Rotate(Vector3 euler) => Rotate(euler, Space.Self);
         public void Rotate(Vector3 euler, Space space)
             => rotation = space == Space.Self ? rotation * Quaternion.Euler(euler) : Quaternion.Euler(euler) * rotation;
         public void Rotate(Vector3 axis, float angle, Space space) => Rotate(axis.normalized * angle, space);
-        public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
         public void LookAt(Vector3 target)
         {
             var d = target - position;
             if (d.sqrMagnitude > 1e-10f) rotation = Quaternion.LookRotation(d);
         }
-        public void LookAt(Transform target) => LookAt(target.position);
     }
 
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta = new Vector2(100, 100);
-        public Vector2 anchoredPosition;
     }
 }

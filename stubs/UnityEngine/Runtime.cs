@@ -14,7 +14,6 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static float time { get; internal set; }
         public static float timeScale = 1f;
-        public static float realtimeSinceStartup => time;
     }
 
     public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
@@ -40,7 +39,6 @@ namespace UnityEngine
         /// <summary>The platform the game is built for.</summary>
         public static RuntimePlatform platform = RuntimePlatform.Android;
         public static int targetFrameRate = -1;
-        public static bool isPlaying = true;
         public static bool quitRequested;
         public static void Quit() { quitRequested = true; Debug.Log("[app] quit"); }
     }
@@ -53,7 +51,6 @@ namespace UnityEngine
         static void Write(string s) { history.Add(s); if (echo) Console.WriteLine(s); }
         public static void Log(object m) => Write(m?.ToString() ?? "Null");
         public static void LogWarning(object m) => Write("Warning: " + m);
-        public static void LogError(object m) => Write("Error: " + m);
         public static void LogException(Exception e) => Write("Exception: " + e);
     }
 
@@ -88,17 +85,15 @@ namespace UnityEngine
         public static float GetFloat(string key, float def = 0f) => S.floats.TryGetValue(key, out var v) ? v : def;
         public static string GetString(string key, string def = "") => S.strings.TryGetValue(key, out var v) ? v : def;
         public static bool HasKey(string key) => S.ints.ContainsKey(key) || S.floats.ContainsKey(key) || S.strings.ContainsKey(key);
-        public static void DeleteKey(string key) { Remove(key); Save(); }
         public static void DeleteAll() { store = new Store(); loadedPath = FilePath; Save(); }
     }
 
     public static class Resources
     {
         public static Object Load(string path) => Engine.Resources.TryGetValue(path ?? "", out var o) ? o : null;
-        public static T Load<T>(string path) where T : Object => Load(path) as T;
     }
 
-    public enum KeyCode { None, Escape, Return, Space, Backspace, Tab, UpArrow, DownArrow, LeftArrow, RightArrow }
+    public enum KeyCode { None, Escape }
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
     public struct Touch
@@ -107,28 +102,25 @@ namespace UnityEngine
         public Vector2 position;
         public Vector2 deltaPosition;
         public TouchPhase phase;
-        public int tapCount;
     }
 
     /// <summary>Input the host sets for the coming frame; cleared after it.</summary>
     public static class Input
     {
         static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
-        static readonly bool[] mouseUp = new bool[3], mouseDown = new bool[3];
+        static readonly bool[] mouseUp = new bool[3];
         static Touch[] current = new Touch[0];
         public static bool multiTouchEnabled = true;
         public static Vector3 mousePosition;
 
         public static void PressKey(KeyCode k) => down.Add(k);
-        public static void Click(Vector3 pos) { mousePosition = pos; mouseDown[0] = true; mouseUp[0] = true; }
+        public static void Click(Vector3 pos) { mousePosition = pos; mouseUp[0] = true; }
         public static void SetTouches(params Touch[] t) => current = t ?? new Touch[0];
-        internal static void EndFrame() { down.Clear(); Array.Clear(mouseUp, 0, 3); Array.Clear(mouseDown, 0, 3); current = new Touch[0]; }
+        internal static void EndFrame() { down.Clear(); Array.Clear(mouseUp, 0, 3); current = new Touch[0]; }
         internal static void Clear() { EndFrame(); mousePosition = Vector3.zero; }
 
         public static bool GetKeyDown(KeyCode k) => down.Contains(k);
-        public static bool GetKey(KeyCode k) => down.Contains(k);
         public static bool GetMouseButtonUp(int b) => mouseUp[b];
-        public static bool GetMouseButtonDown(int b) => mouseDown[b];
         public static int touchCount => current.Length;
         public static Touch[] touches => current.ToArray();
         /// <summary>With no finger down this answers an empty touch instead of failing, as on a desktop pick.</summary>
@@ -160,16 +152,12 @@ namespace UnityEngine
             hit = new RaycastHit { collider = col, point = go.transform.position };
             return true;
         }
-        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) => Raycast(ray, out hit);
     }
 
     public class Camera : Behaviour
     {
-        public float fieldOfView = 60f;
-        public RenderTexture targetTexture;
         public static Camera main => GameObject.FindGameObjectsWithTag("MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c);
-        public Ray ScreenPointToRay(Vector3 p) => new Ray(transform.position, transform.forward);
-        public Vector3 WorldToScreenPoint(Vector3 p) => p;
+        public Ray ScreenPointToRay(Vector3 p) => new Ray(transform.position, transform.rotation * Vector3.forward);
     }
 
     public class Collider : Component
@@ -191,21 +179,16 @@ namespace UnityEngine
         public Transform transform => collider.transform;
     }
 
-    public class Rigidbody : Component { }
-
     public class Material : Object { public Color color = Color.white; }
     public class Renderer : Component
     {
         public bool enabled = true;
         public Material material = new Material();
     }
-    public class MeshRenderer : Renderer { }
 
-    public enum LightType { Spot, Directional, Point }
-    public class Light : Behaviour { public Color color = Color.white; public float intensity = 1f; public LightType type = LightType.Directional; }
+    public class Light : Behaviour { public Color color = Color.white; }
 
     public class Texture : Object { public int width = 64, height = 64; }
-    public class Texture2D : Texture { }
     public class RenderTexture : Texture { }
     public class Sprite : Object { public Texture texture; }
 
@@ -217,20 +200,11 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1f;
-        public bool loop, mute, playOnAwake = true;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Pause() { isPlaying = false; }
-        public void UnPause() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void PlayOneShot(AudioClip c) { }
-        public void PlayOneShot(AudioClip c, float v) { }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class RangeAttribute : Attribute { public readonly float min, max; public RangeAttribute(float min, float max) { this.min = min; this.max = max; } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string h) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string t) { } }
 }

@@ -12,7 +12,6 @@ namespace UnityEngine.Events
         public int GetPersistentEventCount() => calls.Count;
         public Object GetPersistentTarget(int i) => calls[i].Target as Object;
         public string GetPersistentMethodName(int i) => calls[i].Method.Name;
-        public void RemoveAllListeners() => calls.Clear();
         /// <summary>A prefab copy's listeners point at the copy's components.</summary>
         internal UnityEventBase CloneFor(Dictionary<Object, Object> map)
         {
@@ -27,21 +26,18 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction a) => calls.Add(a);
-        public void RemoveListener(UnityAction a) => calls.Remove(a);
         public void Invoke() { foreach (var c in calls.ToList()) ((UnityAction)c)(); }
     }
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> a) => calls.Add(a);
-        public void RemoveListener(UnityAction<T0> a) => calls.Remove(a);
         public void Invoke(T0 v) { foreach (var c in calls.ToList()) ((UnityAction<T0>)c)(v); }
     }
 }
 
 namespace UnityEngine
 {
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
-    public class Canvas : Behaviour { public RenderMode renderMode; public Camera worldCamera; }
+    public class Canvas : Behaviour { }
 }
 
 namespace UnityEngine.UI
@@ -56,16 +52,14 @@ namespace UnityEngine.UI
     {
         string value = "";
         public string text { get => value; set => this.value = value ?? ""; }
-        public int fontSize = 14;
     }
-    public class Image : MaskableGraphic { public Sprite sprite; public float fillAmount = 1f; }
+    public class Image : MaskableGraphic { public Sprite sprite; }
     public class RawImage : MaskableGraphic { public Texture texture; }
 
     public class Selectable : Behaviour
     {
         public bool interactable = true;
         public Image image => GetComponent<Image>();
-        public Graphic targetGraphic;
     }
     public class Button : Selectable
     {
@@ -76,7 +70,6 @@ namespace UnityEngine.UI
     {
         public class ToggleEvent : UnityEvent<bool> { }
         public ToggleEvent onValueChanged = new ToggleEvent();
-        public Graphic graphic;
         bool on;
         /// <summary>Fires onValueChanged only on a real change, as Unity does.</summary>
         public bool isOn { get => on; set { if (on == value) return; on = value; onValueChanged.Invoke(value); } }
@@ -98,13 +91,11 @@ namespace UnityEngine.EventSystems
     public class PointerEventData : BaseEventData
     {
         public Vector2 position;
-        public int pointerId;
     }
     public interface IEventSystemHandler { }
     public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData e); }
     public interface IPointerUpHandler : IEventSystemHandler { void OnPointerUp(PointerEventData e); }
     public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData e); }
-    public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData e); }
 
     /// <summary>Knows which UI object the host last pressed and whether the pointer is over UI.</summary>
     public class EventSystem : Behaviour
@@ -115,7 +106,6 @@ namespace UnityEngine.EventSystems
         /// <summary>Set by the host for the frame a UI element is under the pointer.</summary>
         public bool pointerOverUI;
         public void SetSelectedGameObject(GameObject go) => currentSelectedGameObject = go;
-        public bool IsPointerOverGameObject() => pointerOverUI;
         public bool IsPointerOverGameObject(int pointerId) => pointerOverUI;
         void Awake() { if (!cur) cur = this; }
     }
@@ -129,7 +119,6 @@ namespace UnityEngine.SceneManagement
         internal static string activeName = "";
         /// <summary>At the end of the frame: destroys the scene's objects and asks the host to build the named scene.</summary>
         public static void LoadScene(string name) { Debug.Log("[scene] load " + name); Engine.RequestLoad(name); }
-        public static void LoadScene(int index) => LoadScene(index.ToString());
         public static Scene GetActiveScene() => new Scene { name = activeName };
     }
 }

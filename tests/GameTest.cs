@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Example;
 using UnityEngine;
@@ -68,7 +69,9 @@ public abstract class GameTest : IDisposable
 
     public void Dispose()
     {
+        var thrown = UnityEngine.Debug.history.FirstOrDefault(l => l.StartsWith("Exception:"));
         Engine.Reset();
         if (File.Exists(prefs)) File.Delete(prefs);
+        Assert.True(thrown == null, thrown);
     }
 }

@@ -131,6 +131,8 @@ public class GlobalCtrl
         screenResolution = PlayerPrefs.GetInt("ScreenResolution", screenResolution);
         screenRotation = PlayerPrefs.GetInt("ScreenRotation", screenRotation);
         firstGame = PlayerPrefs.GetInt("firstGame", 1);
+        // The start menu applies the saved resolution and rotation on its next frame.
+        isUpdateScreen = true;
     }
 
     public static void SaveSettingData()

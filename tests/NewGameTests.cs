@@ -109,7 +109,8 @@ public class NewGameTests : GameTest
         Run("press SettingMenuScript.ClosePress", "press StartMenuScripts.QuitPress");
         Assert.True(Application.quitRequested);
         Relaunch();
-        GlobalCtrl.ReadSettingData();
+        new Host().Start();
         Assert.Equal((0, 0, 0.5f), (GlobalCtrl.playBGM, GlobalCtrl.playYX, GlobalCtrl.audioVolume));
+        Assert.Equal((960, ScreenOrientation.LandscapeRight), (Screen.width, Screen.orientation));
     }
 }

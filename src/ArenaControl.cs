@@ -183,12 +183,13 @@ public class ArenaControl : MonoBehaviour {
             GlobalCtrl.listNPC.Add(d);
             NPCControl nc = d.GetComponent<NPCControl>();
             nc.initPosition = d.transform.position;
-            // Every scene NPC starts at full health, whether the duel is new or resumed.
-            nc.lifeCurrentVal = nc.GetLimitLifeVal();
             if (!isArena) {
                 nc.friendMoney = GlobalCtrl.ReadNPCFriendMoney(SceneCtrl.curSceneName, d.name, nc.friendMoney);
             }
             GlobalCtrl.listNPCCtrl.Add(nc);
+        }
+        foreach (HouseControl house in FindObjectsOfType<HouseControl>()) {
+            house.houseState = GlobalCtrl.ReadHouseState(SceneCtrl.curSceneName, house.name);
         }
         GameObject[] reward = GameObject.FindGameObjectsWithTag("Reward");
         foreach (GameObject d in reward) {
@@ -214,6 +215,11 @@ public class ArenaControl : MonoBehaviour {
         // Runs after the model is chosen and before the model-dependent setup below. The arena
         // places the player itself; a map takes the saved position.
         GlobalCtrl.ReadGameData(!isArena);
+        // Every scene NPC starts at full health, whether the duel is new or resumed, with the
+        // difficulty just read.
+        foreach (NPCControl nc in GlobalCtrl.listNPCCtrl) {
+            nc.lifeCurrentVal = nc.GetLimitLifeVal();
+        }
 
         for (int i = 0; i < 2; i++) {
             GlobalCtrl.playerModelEx[i] = playerModel[i+1];
@@ -342,6 +348,14 @@ public class ArenaControl : MonoBehaviour {
         else if (!GlobalCtrl.readData) {
             model.position = new Vector3(GlobalCtrl.firstSceneX, model.position.y, GlobalCtrl.firstSceneZ);
         }
+        // Back from the arena, the challenge fee (the challenger's level × 10) is settled: a win
+        // pays 5 times the fee, a surrender costs half of it and a loss all of it.
+        foreach (NPCControl npc in GlobalCtrl.listNPCCtrl) {
+            if (GlobalCtrl.arenaState != 0 && npc.gameObject.name == GlobalCtrl.challengerName) {
+                int fee = npc.level * 10;
+                GlobalCtrl.player.money += GlobalCtrl.arenaState == 2 ? 5 * fee : GlobalCtrl.arenaState == 3 ? -fee / 2 : -fee;
+            }
+        }
         SceneCtrl.isTranScene = false;
         GlobalCtrl.arenaState = 0;
         for (int i = 0; i < 2; i++) {
@@ -407,6 +421,7 @@ public class ArenaControl : MonoBehaviour {
         }
         GlobalCtrl.player.lifeCurrentVal = GlobalCtrl.player.GetLifeLimitVal();
         GlobalCtrl.player.magicCurrentVal = GlobalCtrl.player.GetMagicLimitVal();
+        GlobalCtrl.isSetting = false;
         GlobalCtrl.SaveNPCData(1);
         SceneCtrl.isTranScene = true;
         SceneCtrl.curSceneName = GlobalCtrl.firstSceneName;
@@ -420,6 +435,9 @@ public class ArenaControl : MonoBehaviour {
     void OnApplicationPause(bool isPause) {
         if (isPause) {
             // Saves when the app is sent to the background. Resuming does nothing extra.
+            if (!isArena) {
+                GlobalCtrl.SaveNPCData(1);
+            }
             GlobalCtrl.SaveGameData(isArena ? 2 : 1);
         }
     }
@@ -459,7 +477,8 @@ public class ArenaControl : MonoBehaviour {
         if (!isArena && GlobalCtrl.confirmRetVal && GlobalCtrl.isConfirmingEnemy) {
             DeclareWar();
         }
-        if (isArena && GlobalCtrl.confirmRetVal) {
+        // While the bag is open (isSetting) the answer is its Abandon's.
+        if (isArena && GlobalCtrl.confirmRetVal && !GlobalCtrl.isSetting) {
             GlobalCtrl.confirmRetVal = false;
             GlobalCtrl.arenaState = 3;
             // Summons are retired before saving and leaving, so none survive into the previous
@@ -520,6 +539,9 @@ public class ArenaControl : MonoBehaviour {
         //Button escape
         if (Input.GetKeyDown(KeyCode.Escape)) {   
             if (!GlobalCtrl.isSetting && !GlobalCtrl.isConfirming) {
+                if (!isArena) {
+                    GlobalCtrl.SaveNPCData(1);
+                }
                 GlobalCtrl.SaveGameData(isArena ? 2 : 1);
                 if (isArena) {
                     GlobalCtrl.SaveChallengeData();
@@ -570,6 +592,9 @@ public class ArenaControl : MonoBehaviour {
             AudioCenter.PlaySound(GlobalCtrl.buttonSound,GlobalCtrl.audioVolume);
         }
         // Same save-and-pause sequence as the Escape key, minus the dialog checks.
+        if (!isArena) {
+            GlobalCtrl.SaveNPCData(1);
+        }
         GlobalCtrl.SaveGameData(isArena ? 2 : 1);
         if (isArena) {
             GlobalCtrl.SaveChallengeData();
@@ -1136,7 +1161,8 @@ public class ArenaControl : MonoBehaviour {
             Instantiate(houseUI);
         }
         else if (reward) {
-            if (reward.rewardState == 0) {
+            // As RewardControl shows it: its NPC dead and an item left.
+            if (reward.rewardState == 0 && reward.rewardNPC.GetComponent<NPCControl>().isDead == 1 && reward.rewardName != string.Empty) {
                 GlobalCtrl.selReward = picked;
                 GlobalCtrl.isSetting = true;
                 Instantiate(rewardUI);

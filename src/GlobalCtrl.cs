@@ -148,17 +148,17 @@ public class GlobalCtrl
     }
 
     /// <summary>
-    /// Saves the game. 1 keeps where the player stands now (the first scene's start point while no
-    /// model exists, as at a new game); 2 keeps SceneCtrl.newScenePos, which the callers have set
-    /// for the scene to come.
+    /// Saves the game with the settings; firstGame is left as InputNameDlg or GameEnd set it. 1
+    /// keeps where the player stands now (the first scene's start point while no model exists, as
+    /// at a new game); 2 keeps SceneCtrl.newScenePos, which the callers have set for the scene to
+    /// come.
     /// </summary>
     public static void SaveGameData(int mode)
     {
-        firstGame = 0;
+        SaveSettingData();
         PlayerPrefs.SetString("CurSceneName", SceneCtrl.curSceneName);
         PlayerPrefs.SetInt("GameMode", gameMode);
         PlayerPrefs.SetInt("ShowGuideUI", showGuideUI);
-        PlayerPrefs.SetInt("firstGame", firstGame);
         PlayerPrefs.SetInt("AngelRelation", player.relationship[(int)Race.ANGEL]);
         PlayerPrefs.SetInt("DemonRelation", player.relationship[(int)Race.DEMON]);
         for (int i = 0; i < bossState.Length; i++)
@@ -227,11 +227,10 @@ public class GlobalCtrl
     public static void DeleteGameData()
     {
         PlayerPrefs.DeleteAll();
-        firstGame = 1;
         SaveSettingData();
     }
 
-    /// <summary>Resets the game's progress for a new game; dicMission is left as the caller built it.</summary>
+    /// <summary>Resets the game's progress and start point for a new game; dicMission is left as the caller built it.</summary>
     public static void InitGameCtrlData()
     {
         playerLife = 9;
@@ -242,14 +241,16 @@ public class GlobalCtrl
         isChallenging = challengeWin = false;
         playTimeWarning1 = playTimeWarning2 = false;
         challengerName = preSceneName = string.Empty;
+        firstSceneName = "01StartTown";
+        firstSceneX = firstSceneZ = 0;
         for (int i = 0; i < bossState.Length; i++) bossState[i] = 0;
         dicMissionRewardJudge.Clear();
         foreach (string key in new List<string>(sceneState.Keys)) sceneState[key] = 0;
     }
 
     /// <summary>
-    /// 更新全局变量: before the scene changes, keeps each NPC's friendship under the scene's and
-    /// the NPC's names, and keeps the companions' objects across the load.
+    /// 更新全局变量: before the scene changes, keeps each NPC's friendship and each house's state
+    /// under the scene's and the object's names, and keeps the companions' objects across the load.
     /// </summary>
     public static void SaveNPCData(int mode)
     {
@@ -258,6 +259,8 @@ public class GlobalCtrl
             if (listNPC[i] && listNPCCtrl[i])
                 PlayerPrefs.SetInt(NPCKey(SceneCtrl.curSceneName, listNPC[i].name), listNPCCtrl[i].friendMoney);
         }
+        foreach (HouseControl house in Object.FindObjectsOfType<HouseControl>())
+            PlayerPrefs.SetInt(HouseKey(SceneCtrl.curSceneName, house.name), house.houseState);
         foreach (GameObject friend in player.listFriend)
         {
             if (friend) Object.DontDestroyOnLoad(friend);
@@ -273,6 +276,17 @@ public class GlobalCtrl
     static string NPCKey(string sceneName, string npcName)
     {
         return "NPCFriend." + sceneName + "." + npcName;
+    }
+
+    /// <summary>The state SaveNPCData kept for a house of a scene: 1 bought, 0 not.</summary>
+    public static int ReadHouseState(string sceneName, string houseName)
+    {
+        return PlayerPrefs.GetInt(HouseKey(sceneName, houseName), 0);
+    }
+
+    static string HouseKey(string sceneName, string houseName)
+    {
+        return "House." + sceneName + "." + houseName;
     }
 
     public static void SaveChallengeData()

@@ -601,7 +601,7 @@ public class StoreBuy : MonoBehaviour {
                 ThingNameTxt.text = string.Empty;
                 ThingDescriptTxt.text = "請選擇";
             }
-            
+            return;
         }
         else {
             // curSel is private and only ever set to values from 0 to 25 in this class, so this

@@ -111,8 +111,9 @@ public class StoreSell : MonoBehaviour
             storeNameTxt.text = GlobalCtrl.storeNameFan;
         }
 
-        // The window opens on the shop's own category tab, where the higher 0.6 factor applies.
-        curPage = GlobalCtrl.storeType;
+        // The window opens on the shop's own category tab, where the higher 0.6 factor applies; a
+        // store whose type has no tab (the skill store, 6) opens on tab 1.
+        curPage = GlobalCtrl.storeType > 5 ? 1 : GlobalCtrl.storeType;
         if (curPage == 5)//新增全部出售的按钮
         {
             SelAllButton.gameObject.SetActive(true);

@@ -49,6 +49,14 @@ public abstract class GameTest : IDisposable
         Application.quitRequested = false;
     }
 
+    /// <summary>The player leaves the app (it goes to the background first, as the start's quit) and launches it again.</summary>
+    protected void QuitAndRelaunch()
+    {
+        Engine.Broadcast("OnApplicationPause", true);
+        Relaunch();
+        host.Start();
+    }
+
     protected void Run(params string[] lines)
     {
         foreach (var l in lines)

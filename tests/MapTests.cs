@@ -36,7 +36,16 @@ public class MapTests : GameTest
         Run("press FarmCtrlDlg.ButtonQuitPress", "pick House");
         Assert.NotNull(Find<HouseExchangeDlg>());
         Assert.Equal("House", GlobalCtrl.selHouse.name);
+        var drop = GameObject.Find("BanditDrop").GetComponent<RewardControl>();
+        drop.rewardName = "铁剑";
         Run("key Escape", "pick BanditDrop");
+        Assert.Null(Find<RewardPickDlg>());
+        GameObject.Find("Bandit").GetComponent<NPCControl>().lifeCurrentVal = 0;
+        drop.rewardName = "";
+        Run("frames 30", "pick BanditDrop");
+        Assert.Null(Find<RewardPickDlg>());
+        drop.rewardName = "铁剑";
+        Run("pick BanditDrop");
         Assert.NotNull(Find<RewardPickDlg>());
         Assert.Null(GlobalCtrl.selected);
         Run("key Escape", "pick Guard");
@@ -75,11 +84,16 @@ public class MapTests : GameTest
         Assert.Equal("09WarriorCenter", Host.Scene);
         Assert.Equal(new Vector3(25, 0, 25), GlobalCtrl.player.model.transform.position);
         Assert.Equal(GlobalCtrl.player.GetLifeLimitVal(), GlobalCtrl.player.lifeCurrentVal);
+        Run("key Escape");
+        Assert.NotNull(Find<SettingMenuScript>());
+        Run("press SettingMenuScript.ClosePress");
         GlobalCtrl.playerLife = 1;
         GlobalCtrl.player.lifeCurrentVal = -5;
         Run("frames 2");
         Assert.Equal(0, GlobalCtrl.playerLife);
-        Assert.NotNull(Find<GameEnd>());
-        Assert.DoesNotContain("Win", host.Run("show"));
+        var end = Find<GameEnd>();
+        Assert.Equal((true, false), (end.gameOver1.gameObject.activeSelf, end.gameWin1.gameObject.activeSelf));
+        QuitAndRelaunch();
+        Assert.Contains("no active control", host.Run("press StartMenuScripts.ContinuePress"));
     }
 }

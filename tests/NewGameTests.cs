@@ -6,6 +6,7 @@ using Xunit;
 public class NewGameTests : GameTest
 {
     static T Find<T>() where T : Object => Object.FindObjectOfType<T>();
+    static NPCControl Npc(string name) => GameObject.Find(name).GetComponent<NPCControl>();
 
     [Fact]
     public void StartMenuShowsItsTextsAndHidesContinueWithoutASave()
@@ -71,14 +72,19 @@ public class NewGameTests : GameTest
     public void ContinueInANewRunBringsBackTheSave()
     {
         NewGame();
-        GlobalCtrl.player.money = 777;
-        GlobalCtrl.player.listArmor[0] = "铜甲";
-        GlobalCtrl.SaveGameData(1);
-        Relaunch();
-        host.Start();
+        Run("press GameGuideUI.ButtonClosePress", "pick House", "press HouseExchangeDlg.ButtonAcceptPress");
+        var p = GlobalCtrl.player;
+        p.listArmor[0] = "铜甲"; p.listDrugNum[0] = 3; p.listFarm[1].m_owner = 1;
+        GlobalCtrl.dicMissionState["赌徒"] = Mission.FINISHED;
+        Npc("Merchant").friendMoney = 300;
+        QuitAndRelaunch();
         Run("press StartMenuScripts.ContinuePress", "frames 2");
+        p = GlobalCtrl.player;
         Assert.Equal("09WarriorCenter", Host.Scene);
-        Assert.Equal(("Alice", 777, "铜甲"), (GlobalCtrl.player.name, GlobalCtrl.player.money, GlobalCtrl.player.listArmor[0]));
+        Assert.Equal(("Alice", 10000, "铜甲", 3, 1), (p.name, p.money, p.listArmor[0], p.listDrugNum[0], p.listFarm[1].m_owner));
+        Assert.Equal((Mission.FINISHED, 1), (GlobalCtrl.dicMissionState["赌徒"], GlobalCtrl.dicMissionState["干掉索伦"]));
+        Assert.Equal((1, 300), (Find<HouseControl>().houseState, Npc("Merchant").friendMoney));
+        Assert.Equal(Npc("Bandit").lifeLimitVal / 2, Npc("Bandit").lifeCurrentVal);
         Assert.Null(Find<GameGuideUI>());
     }
 

@@ -140,6 +140,7 @@ public class PeopleTests : GameTest
     [Fact]
     public void AChallengeLeadsToTheArenaWhereTheDuelIsFoughtAndWon()
     {
+        int money = P.money;
         Run("pick Guard", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
         Assert.Equal("29Arena", Host.Scene);
         Assert.True(GlobalCtrl.isChallenging);
@@ -154,19 +155,25 @@ public class PeopleTests : GameTest
         Assert.Equal("09WarriorCenter", Host.Scene);
         Assert.False(GlobalCtrl.isChallenging);
         Assert.Equal(new Vector3(25, 0, 25), P.model.transform.position);
+        Assert.Equal(money + 5 * 30, P.money);
     }
 
     [Fact]
     public void SurrenderOrALossLeavesTheArena()
     {
+        int money = P.money;
+        P.listDrug[0] = "生命药水"; P.listDrugNum[0] = 1;
         Run("pick Guard", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
-        Run("press ArenaControl.ButtonSurrenderPress", "press ConfirmDlg.ButtonOKPress", "frames 2");
-        Assert.Equal("09WarriorCenter", Host.Scene);
+        Run("press ArenaControl.ButtonBagPress", "press BagAndAttribute.ButtonAuxiliaryPress", "press BagAndAttribute.ButtonBag1Press",
+            "press BagAndAttribute.ButtonAbandonPress", "press ConfirmDlg.ButtonOKPress");
+        Assert.Equal(("29Arena", ""), (Host.Scene, P.listDrug[0]));
+        Run("press BagAndAttribute.ButtonQuitPress", "press ArenaControl.ButtonSurrenderPress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Assert.Equal(("09WarriorCenter", money - 15), (Host.Scene, P.money));
         Run("pick Guard", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
         Assert.Equal("29Arena", Host.Scene);
         P.lifeCurrentVal = 1;
         Run("frames 2");
-        Assert.Equal("09WarriorCenter", Host.Scene);
+        Assert.Equal(("09WarriorCenter", money - 45), (Host.Scene, P.money));
         Assert.Equal(9, GlobalCtrl.playerLife);
     }
 
@@ -236,9 +243,10 @@ public class PeopleTests : GameTest
     public void ARewardIsRefusedWhenTheBagIsFull()
     {
         for (int i = 0; i < 25; i++) P.listWeapon[i] = "铁剑";
-        var drop = GameObject.Find("WolfDrop").GetComponent<RewardControl>();
+        var drop = GameObject.Find("BanditDrop").GetComponent<RewardControl>();
         drop.rewardName = "铁剑S";
-        Run("pick WolfDrop", "press RewardPickDlg.ButtonPickUpPress");
+        Npc("Bandit").lifeCurrentVal = 0;
+        Run("frames 30", "pick BanditDrop", "press RewardPickDlg.ButtonPickUpPress");
         Assert.DoesNotContain("铁剑S", P.listWeapon);
         Assert.Equal(0, drop.rewardState);
     }

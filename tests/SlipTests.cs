@@ -48,7 +48,9 @@ public class SlipTests : GameTest
     [Fact]
     public void JoiningTheWarriorsSetsTheRelationAndTheBonus()
     {
+        NewGame();
         NewGame("ButtonNonePress");
+        Assert.Equal(("01StartTown", new Vector3(0, 0, 0)), (Host.Scene, GlobalCtrl.player.model.transform.position));
         Run("press GameGuideUI.ButtonClosePress");
         float life = GlobalCtrl.player.lifeLimitVal;
         Run("pick Captain", "press NPCDialog.ButtonMissionPress", "press MissionClientDlg.ButtonAcceptPress");

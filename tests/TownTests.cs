@@ -121,6 +121,9 @@ public class TownTests : GameTest
     [Fact]
     public void ABuyIsRefusedWithoutMoneyOrRoom()
     {
+        Run("pick WeaponStore", "press StoreConfirmDlg.ButtonBuyPress", "press StoreBuy.ButtonBuyPress");
+        Assert.Contains("ThingDescriptTxt: 请选择", host.Run("show"));
+        Run("press StoreBuy.ButtonQuitPress");
         P.money = 100;
         Buy("WeaponStore", 1);
         Assert.Equal(("", 100), (P.listWeapon[0], P.money));
@@ -144,6 +147,15 @@ public class TownTests : GameTest
         Run("press StoreSell.ButtonAuxiliaryPress", "press StoreSell.ButtonBag1Press", "press StoreSell.ButtonSellAllPress");
         Assert.Equal(money + (int)(price * 3 * 0.3f), P.money);
         Assert.False(GlobalCtrl.dicDrugs.ContainsKey(P.listDrug[0]));
+    }
+
+    [Fact]
+    public void TheSkillStoreSellsFromTheFirstTab()
+    {
+        P.listWeapon[0] = "铁剑";
+        int money = P.money;
+        Run("pick SkillStore", "press StoreConfirmDlg.ButtonSellPress", "press StoreSell.ButtonBag1Press", "press StoreSell.ButtonSellPress");
+        Assert.Equal(money + 450, P.money);
     }
 
     [Fact]
@@ -272,6 +284,8 @@ public class TownTests : GameTest
         Run("press ArenaControl.SettingPress", "press SettingMenuScript.QuitPress", "frames 1");
         Assert.Equal("StartMenu", Host.Scene);
         Assert.Equal(4321, PlayerPrefs.GetInt("Player.money"));
+        QuitAndRelaunch();
+        Assert.Equal((0, 0.4f, 1, 0), (GlobalCtrl.playYX, GlobalCtrl.audioVolume, GlobalCtrl.screenResolution, GlobalCtrl.screenRotation));
     }
 
     [Fact]

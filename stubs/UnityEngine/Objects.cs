@@ -54,8 +54,10 @@ namespace UnityEngine
         public static T[] FindObjectsOfTypeAll<T>() where T : Object
             => Engine.Live.SelectMany(g => g.components).OfType<T>().Concat(Engine.Live.OfType<T>()).ToArray();
 
-        public static T FindObjectOfType<T>() where T : Object
-            => Engine.Live.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+        public static T[] FindObjectsOfType<T>() where T : Object
+            => Engine.Live.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().ToArray();
+
+        public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
     }
 
     public sealed class GameObject : Object

@@ -51,6 +51,9 @@ namespace Example
                 case "touch":
                     var t = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                     return Touch(float.Parse(t[1], CultureInfo.InvariantCulture), float.Parse(t[2], CultureInfo.InvariantCulture), t.Length > 3 ? int.Parse(t[3]) : 10);
+                case "pinch":
+                    var q = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    return Pinch(float.Parse(q[1], CultureInfo.InvariantCulture), float.Parse(q[2], CultureInfo.InvariantCulture), q.Length > 3 ? int.Parse(q[3]) : 10);
                 case "drag": return Drag(arg1, rest);
                 case "frames": Engine.Frames(int.Parse(arg1)); return "";
                 case "show": Engine.Frame(); return Show();
@@ -103,7 +106,7 @@ namespace Example
             return "";
         }
 
-        /// <summary>A tap on a scene object: the pointer is over it, not over the UI, and the finger lifts.</summary>
+        /// <summary>A tap on a scene object: the pointer is over it, not over the UI, and the finger lifts; a window it opens starts.</summary>
         public string Pick(string name)
         {
             var go = Named(name);
@@ -113,6 +116,7 @@ namespace Example
             Input.Click(new Vector3(Screen.width / 2f, Screen.height / 2f, 0));
             Engine.Frame();
             Engine.PointerTarget = null;
+            Engine.Frame();
             return "";
         }
 
@@ -140,7 +144,7 @@ namespace Example
         {
             var pad = Live<MoveController>().FirstOrDefault();
             if (!pad) return "no joystick";
-            var down = new PointerEventData { position = GlobalCtrl.moveCtrlCen };
+            var down = new PointerEventData();
             pad.OnPointerDown(down);
             Input.SetTouches(new UnityEngine.Touch { position = GlobalCtrl.moveCtrlCen, phase = TouchPhase.Began });
             Engine.Frame();
@@ -156,6 +160,20 @@ namespace Example
             Input.Click(new Vector3(x, y, 0));
             Engine.Frame();
             if (es) es.pointerOverUI = false;
+            return "";
+        }
+
+        /// <summary>Two fingers on the middle of the screen, away from the joystick, whose distance goes from one number of pixels to another over n frames.</summary>
+        public string Pinch(float from, float to, int n)
+        {
+            float x = Screen.width / 2f, y = Screen.height / 2f, step = (to - from) / n / 2;
+            for (int i = 1; i <= n; i++)
+            {
+                float half = (from + (to - from) * i / n) / 2;
+                Input.SetTouches(new UnityEngine.Touch { fingerId = 0, position = new Vector2(x - half, y), phase = TouchPhase.Moved, deltaPosition = new Vector2(-step, 0) },
+                                 new UnityEngine.Touch { fingerId = 1, position = new Vector2(x + half, y), phase = TouchPhase.Moved, deltaPosition = new Vector2(step, 0) });
+                Engine.Frame();
+            }
             return "";
         }
 

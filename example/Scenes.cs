@@ -27,7 +27,7 @@ namespace Example
             Loader.Spawn<StartMenuScripts>("StartMenu");
             Loader.Spawn<AudioCenter>("AudioCenter");
             var music = new GameObject("BackGroundMusic");
-            music.AddComponent<AudioSource>().clip = new AudioClip { name = "bgm" };
+            music.AddComponent<AudioSource>();
             Loader.Add<BackGroundMusic>(music);
         }
 
@@ -135,7 +135,7 @@ namespace Example
             Store("ShoeStore", 3, "鞋店", "Shoes", "草鞋", "布鞋", "雪地靴");
             Store("AccessoryStore", 4, "饰品店", "Accessories", "精灵腰带", "铁戒", "木盾", "精炼石");
             Store("DrugStore", 5, "药店", "Drugs", "小生命药水", "生命药水", "大生命药水");
-            Store("SkillStore", 6, "技能店", "Skills", "毒刃", "停战协议", "急速冲刺");
+            Store("SkillStore", 6, "技能店", "Skills", "毒刃", "停战协议", "急速冲刺", "远古召唤");
             var airport = Store<Airport>("Airport", 5, "机场", "Airport");
             airport.storeNameFan = "機場";
             airport.destinationName = new[] { "大都市", "战士城", "魔法城", "", "", "" };

@@ -64,7 +64,7 @@ public class NewGameTests : GameTest
         Assert.Equal("09WarriorCenter", Host.Scene);
         Assert.Equal(("Alice", 15000, 9, 0), (GlobalCtrl.player.name, GlobalCtrl.player.money, GlobalCtrl.playerLife, GlobalCtrl.firstGame));
         Assert.NotNull(Find<ArenaControl>());
-        Assert.NotNull(Find<GameGuideUI>());
+        Assert.Contains("GameGuideUI/descriptTxt: 战士族是十分好战的一族", host.Run("show"));
         Assert.Contains("干掉索伦", GlobalCtrl.player.listMission);
     }
 
@@ -106,6 +106,7 @@ public class NewGameTests : GameTest
     public void SettingsPanelChangesAndKeepsTheSettings()
     {
         host.Start();
+        Assert.True(Find<BackGroundMusic>().GetComponent<AudioSource>().isPlaying);
         Run("press StartMenuScripts.SettingPress", "press SettingMenuScript.OnCheckBGM false", "press SettingMenuScript.OnCheckYX false",
             "press SettingMenuScript.OnSliderVolume 0.5", "press SettingMenuScript.LowPress", "press SettingMenuScript.RightPress", "frames 1");
         Assert.Equal((0, 0, 0.5f, 0, 1), (GlobalCtrl.playBGM, GlobalCtrl.playYX, GlobalCtrl.audioVolume, GlobalCtrl.screenResolution, GlobalCtrl.screenRotation));

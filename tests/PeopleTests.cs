@@ -141,21 +141,21 @@ public class PeopleTests : GameTest
     public void AChallengeLeadsToTheArenaWhereTheDuelIsFoughtAndWon()
     {
         int money = P.money;
-        Run("pick Guard", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
         Assert.Equal("29Arena", Host.Scene);
         Assert.True(GlobalCtrl.isChallenging);
-        var challenger = GlobalCtrl.listNPC.Single(n => n.name == "Guard");
+        var challenger = GlobalCtrl.listNPC.Single(n => n.name == "Merchant");
         Assert.True(Vector3.Distance(new Vector3(6.54f, 2.84f, 13.34f), challenger.transform.position) < 1);
         P.curWeaponName = "铁剑S";
-        float life = Npc("Guard").lifeCurrentVal;
+        float life = Npc("Merchant").lifeCurrentVal;
         GlobalCtrl.selected = challenger;
         Run("press ArenaControl.Button1Press", "frames 100");
-        Assert.True(Npc("Guard").lifeCurrentVal < life || !challenger.activeSelf);
+        Assert.True(Npc("Merchant").lifeCurrentVal < life || !challenger.activeSelf);
         for (int i = 0; i < 20 && Host.Scene == "29Arena"; i++) Run("frames 50");
         Assert.Equal("09WarriorCenter", Host.Scene);
         Assert.False(GlobalCtrl.isChallenging);
         Assert.Equal(new Vector3(25, 0, 25), P.model.transform.position);
-        Assert.Equal(money + 5 * 30, P.money);
+        Assert.Equal(money + 5 * 20, P.money);
     }
 
     [Fact]
@@ -163,49 +163,52 @@ public class PeopleTests : GameTest
     {
         int money = P.money;
         P.listDrug[0] = "生命药水"; P.listDrugNum[0] = 1;
-        Run("pick Guard", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
         Run("press ArenaControl.ButtonBagPress", "press BagAndAttribute.ButtonAuxiliaryPress", "press BagAndAttribute.ButtonBag1Press",
             "press BagAndAttribute.ButtonAbandonPress", "press ConfirmDlg.ButtonOKPress");
         Assert.Equal(("29Arena", ""), (Host.Scene, P.listDrug[0]));
         Run("press BagAndAttribute.ButtonQuitPress", "press ArenaControl.ButtonSurrenderPress", "press ConfirmDlg.ButtonOKPress", "frames 2");
-        Assert.Equal(("09WarriorCenter", money - 15), (Host.Scene, P.money));
-        Run("pick Guard", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Assert.Equal(("09WarriorCenter", money - 10), (Host.Scene, P.money));
+        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
         Assert.Equal("29Arena", Host.Scene);
         P.lifeCurrentVal = 1;
         Run("frames 2");
-        Assert.Equal(("09WarriorCenter", money - 45), (Host.Scene, P.money));
+        Assert.Equal(("09WarriorCenter", money - 30), (Host.Scene, P.money));
         Assert.Equal(9, GlobalCtrl.playerLife);
     }
 
     [Fact]
     public void ADuelSavedInTheArenaResumesWithItsChallenger()
     {
-        Run("pick Guard", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
-        Npc("Guard").lifeCurrentVal = 7;
+        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Npc("Merchant").lifeCurrentVal = 7;
         Run("key Escape");
         Relaunch();
         host.Start();
         Run("press StartMenuScripts.ContinuePress", "frames 1");
         Assert.Equal("29Arena", Host.Scene);
-        var guard = GlobalCtrl.listNPCCtrl.Single(n => n.gameObject.name == "Guard");
-        Assert.True(guard.lifeCurrentVal < 8);
+        var merchant = GlobalCtrl.listNPCCtrl.Single(n => n.gameObject.name == "Merchant");
+        Assert.True(merchant.lifeCurrentVal < 8);
         Assert.Equal(("09WarriorCenter", 25f), (GlobalCtrl.preSceneName, GlobalCtrl.playerPX));
     }
 
     [Fact]
     public void SkillSlotsCostManaAndCoolDownAndDrugSlotsAreUsedUp()
     {
-        P.showSkill[0] = "急速冲刺"; P.showSkill[1] = "亡灵召唤"; P.showDrug[0] = "小生命药水";
+        Run("pick SkillStore", "press StoreConfirmDlg.ButtonBuyPress", "press StoreBuy.ButtonGoods4Press", "press StoreBuy.ButtonBuyPress", "press StoreBuy.ButtonQuitPress",
+            "press ArenaControl.ButtonBagPress", "press BagAndAttribute.ButtonSkillPress", "press BagAndAttribute.ButtonBag1Press", "press BagAndAttribute.ButtonWearPress", "press BagAndAttribute.ButtonQuitPress");
+        Assert.Equal("远古召唤", P.showSkill[0]);
+        P.showSkill[1] = "急速冲刺"; P.showDrug[0] = "小生命药水";
         P.lifeCurrentVal = 100;
         float magic = P.magicCurrentVal, speed = P.GetMoveSpeed(true);
-        Run("press ArenaControl.Button2Press");
+        Run("press ArenaControl.Button3Press");
         Assert.True(P.magicCurrentVal < magic);
-        Assert.True(P.skillState[0] > 0);
+        Assert.True(P.skillState[1] > 0);
         Assert.True(P.GetMoveSpeed(true) > speed);
         magic = P.magicCurrentVal;
-        Run("press ArenaControl.Button2Press");
+        Run("press ArenaControl.Button3Press");
         Assert.True(P.magicCurrentVal >= magic);
-        Run("press ArenaControl.Button3Press", "frames 2");
+        Run("press ArenaControl.Button2Press", "frames 2");
         Assert.Contains(GlobalCtrl.listSummonCtrl, s => s.gameObject.activeSelf);
         Run("press ArenaControl.ButtonDrug1Press", "frames 30");
         Assert.Equal("", P.showDrug[0]);
@@ -284,17 +287,20 @@ public class PeopleTests : GameTest
         Run("press GameEnd.ClosePress", "frames 1");
         Assert.Equal("StartMenu", Host.Scene);
         Assert.Equal(1, GlobalCtrl.firstGame);
+        Assert.Equal((3, false), (PlayerPrefs.GetInt("LanguageVer"), PlayerPrefs.HasKey("CurSceneName")));
         Assert.Contains("no active control", host.Run("press StartMenuScripts.ContinuePress"));
     }
 
     [Fact]
     public void MissionDlgListsTheSlotsAndShowsEachOne()
     {
+        P.listMission[2] = "赌徒";
+        GlobalCtrl.dicMissionState["赌徒"] = Mission.UNFINISH;
         Run("press ArenaControl.ButtonMissionPress");
-        Assert.Contains("干掉索伦", host.Run("show"));
+        Assert.Contains("MissionDlg/titleTxt: 干掉索伦", host.Run("show"));
         for (int i = 1; i <= 8; i++) Run($"press MissionDlg.ButtonMission{i}Press");
-        Run("press MissionDlg.ButtonMission1Press");
-        Assert.Contains("索伦", host.Run("show"));
+        Run("press MissionDlg.ButtonMission3Press");
+        Assert.Contains("MissionDlg/titleTxt: 赌徒", host.Run("show"));
         Run("press MissionDlg.ButtonQuitPress");
         Assert.Null(Find<MissionDlg>());
     }
@@ -311,13 +317,10 @@ public class PeopleTests : GameTest
         Assert.True(cam.y > P.model.transform.position.y);
         Assert.True(Vector3.Distance(cam, P.model.transform.position) < 30);
         float dis = GlobalCtrl.cameraDis;
-        for (int i = 0; i < 5; i++)
-        {
-            Input.SetTouches(new UnityEngine.Touch { fingerId = 0, position = new Vector2(800 - 20 * i, 500), phase = TouchPhase.Moved, deltaPosition = new Vector2(-20, 0) },
-                             new UnityEngine.Touch { fingerId = 1, position = new Vector2(1200 + 20 * i, 500), phase = TouchPhase.Moved, deltaPosition = new Vector2(20, 0) });
-            Engine.Frame();
-        }
-        Assert.NotEqual(dis, GlobalCtrl.cameraDis);
+        Run("pinch 200 600 5");
+        Assert.True(GlobalCtrl.cameraDis < dis);
+        Run("pinch 600 200 5");
+        Assert.Equal(dis, GlobalCtrl.cameraDis, 0);
         var marker = Find<MapControl>().mapSignal.transform.position;
         var windmill = Find<RotateControl>().transform.rotation;
         Run("frames 5");

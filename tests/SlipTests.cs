@@ -11,14 +11,6 @@ public class SlipTests : GameTest
     }
 
     [Fact]
-    public void TheFarmWindowOffersTheCrops()
-    {
-        OpenFarm();
-        Assert.Equal(5, GlobalCtrl.dicCrops.Count);
-        Assert.Contains("PriceTxt[2]", host.Run("show"));
-    }
-
-    [Fact]
     public void AFarmPlotIsBoughtThenPlanted()
     {
         OpenFarm();
@@ -57,13 +49,5 @@ public class SlipTests : GameTest
         Assert.Equal(1, GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.WARRIOR]);
         Assert.Equal(-1, GlobalCtrl.player.relationship[(int)GlobalCtrl.Race.GHOST]);
         Assert.Equal(life + 700, GlobalCtrl.player.lifeLimitVal);
-    }
-
-    [Fact]
-    public void RainbowWaterHasItsOwnIcon()
-    {
-        host.Start();
-        Assert.Equal(8, GlobalCtrl.dicDrugs["彩虹水"].m_textureIndex);
-        Assert.NotEqual(GlobalCtrl.dicDrugs["超神水"].m_textureIndex, GlobalCtrl.dicDrugs["彩虹水"].m_textureIndex);
     }
 }

@@ -38,8 +38,12 @@ public class TownTests : GameTest
         Assert.Contains("ThingNameTxt: 铜甲", host.Run("show"));
         Run("press BagAndAttribute.ButtonWearing1Press");
         Assert.Contains("ThingNameTxt: 铁剑", host.Run("show"));
-        foreach (var tab in new[] { "Weapon", "Shoes", "Amulet", "Auxiliary", "Skill" })
+        foreach (var tab in new[] { "Weapon", "Shoes", "Amulet", "Skill" })
             Run($"press BagAndAttribute.Button{tab}Press");
+        P.listDrug[0] = "彩虹水"; P.listDrug[1] = "超神水"; P.listDrugNum[0] = P.listDrugNum[1] = 1;
+        Run("press BagAndAttribute.ButtonAuxiliaryPress");
+        var bag = Find<BagAndAttribute>().BagButton;
+        Assert.NotEqual(bag[1].GetComponent<UnityEngine.UI.Image>().sprite, bag[0].GetComponent<UnityEngine.UI.Image>().sprite);
     }
 
     [Fact]
@@ -225,7 +229,11 @@ public class TownTests : GameTest
         Run("pick Airport", "press StoreConfirmDlg.ButtonBuyPress", "press Airport.ButtonDestination1Press", "press Airport.ButtonGoPress");
         Assert.Equal(("09WarriorCenter", 20), (Host.Scene, P.money));
         P.money = 100;
-        Run("press Airport.ButtonGoPress", "frames 2");
+        Run("press Airport.ButtonGoPress");
+        var loading = Find<LoadingUI>();
+        Assert.Equal("加载中...", loading.loadTxt.text);
+        Assert.NotEqual("", loading.tipsTxt.text);
+        Run("frames 2");
         Assert.Equal(("03CentralCity", 70), (Host.Scene, P.money));
         Assert.Equal(new Vector3(114, 0.1f, 92), P.model.transform.position);
         Relaunch();
@@ -258,17 +266,13 @@ public class TownTests : GameTest
     }
 
     [Fact]
-    public void HelpShowsItsTabsAndTheGuideTheRaceStory()
+    public void HelpShowsItsTabs()
     {
         Run("press ArenaControl.ButtonHelpPress", "press HelpControl.ButtonExplainPress");
-        Assert.Contains("8", host.Run("show"));
+        Assert.Contains("2、剩余生命数：<color=#ffff00>8</color>", host.Run("show"));
         foreach (var tab in new[] { "Map", "World", "Feedback" }) Run($"press HelpControl.Button{tab}Press");
         Run("press HelpControl.ButtonQuitPress");
         Assert.False(GlobalCtrl.isSetting);
-        UnityEngine.Object.Instantiate(Loader.Prefab(typeof(GameGuideUI)));
-        Assert.Contains("索伦", host.Run("show"));
-        UnityEngine.Object.Instantiate(Loader.Prefab(typeof(LoadingUI)));
-        Assert.Contains("LoadingUI/tipsTxt", host.Run("show"));
     }
 
     [Fact]

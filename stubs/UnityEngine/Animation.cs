@@ -7,20 +7,17 @@ namespace UnityEngine
     {
         internal string stateName;
         public float normalizedTime { get; internal set; }
-        public float length { get; internal set; }
-        public bool loop { get; internal set; }
         public bool IsName(string n) => stateName == n;
     }
 
     /// <summary>A plain state machine: each bool or trigger parameter leads to the state that
     /// <see cref="states"/> names for it (bools while true, the first listed wins); with none, "idle".
-    /// normalizedTime runs at speed / clip length and loops, except in a state listed in <see cref="oneShot"/>.</summary>
+    /// normalizedTime runs at speed per second and loops, except in a state listed in <see cref="oneShot"/>.</summary>
     public class Animator : Behaviour
     {
         public float speed = 1f;
         public readonly Dictionary<string, string> states = new Dictionary<string, string>();
         public readonly HashSet<string> oneShot = new HashSet<string>();
-        public float clipLength = 1f;
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
         string state = "idle";
         float time;
@@ -44,12 +41,12 @@ namespace UnityEngine
         void Enter(string s) { if (s != state || oneShot.Contains(s)) time = 0; state = s; }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
-            => new AnimatorStateInfo { stateName = state, normalizedTime = time, length = clipLength, loop = !oneShot.Contains(state) };
+            => new AnimatorStateInfo { stateName = state, normalizedTime = time };
 
         internal override void Tick(float dt)
         {
             if (!enabled) return;
-            time += dt * speed / clipLength;
+            time += dt * speed;
             if (oneShot.Contains(state) && time > 1f) time = 1f;
         }
     }
@@ -60,7 +57,7 @@ namespace UnityEngine.AI
     /// <summary>Walks its object straight toward the destination at its speed (no navmesh).</summary>
     public class NavMeshAgent : Behaviour
     {
-        public float speed = 3.5f, stoppingDistance;
+        public float speed = 3.5f;
         Vector3 dest;
         bool hasPath;
         public Vector3 destination { get => dest; set { dest = value; hasPath = true; } }
@@ -72,9 +69,8 @@ namespace UnityEngine.AI
             var pos = transform.position;
             var to = Flat(dest) - Flat(pos);
             float dist = to.magnitude;
-            if (dist <= Mathf.Max(stoppingDistance, 0.01f)) return;
-            float step = Mathf.Min(speed * dt, dist - stoppingDistance);
-            if (step <= 0) return;
+            if (dist <= 0.01f) return;
+            float step = Mathf.Min(speed * dt, dist);
             var dir = to / dist;
             transform.position = pos + dir * step;
             transform.rotation = Quaternion.LookRotation(dir);

@@ -65,10 +65,8 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool active = true, isPrefab, keep;
         public string tag = "Untagged";
-        public int layer;
         public Transform transform { get; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
         internal GameObject(string name, bool prefab)
         {
@@ -121,10 +119,9 @@ namespace UnityEngine
         internal virtual void Tick(float dt) { }
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+        public string tag => gameObject.tag;
         public override string name { get => gameObject != null ? gameObject.name : base.name; set { if (gameObject != null) gameObject.name = value; else base.name = value; } }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type t) => gameObject.GetComponent(t);
     }
 
     public class Behaviour : Component

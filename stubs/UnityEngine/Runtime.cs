@@ -16,23 +16,22 @@ namespace UnityEngine
         public static float timeScale = 1f;
     }
 
-    public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
+    public enum ScreenOrientation { LandscapeLeft = 3, LandscapeRight = 4 }
     public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
     public static class Screen
     {
         public static int width = 1920, height = 1080;
-        public static bool fullScreen = true;
         public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
         public static int sleepTimeout = SleepTimeout.SystemSetting;
         public static void SetResolution(int w, int h, bool full)
         {
-            width = w; height = h; fullScreen = full;
+            width = w; height = h;
             Debug.Log($"[screen] resolution {w}x{h}");
         }
     }
 
-    public enum RuntimePlatform { OSXEditor, WindowsEditor, LinuxEditor, WindowsPlayer, LinuxPlayer, Android, IPhonePlayer }
+    public enum RuntimePlatform { Android = 11 }
 
     public static class Application
     {
@@ -93,8 +92,8 @@ namespace UnityEngine
         public static Object Load(string path) => Engine.Resources.TryGetValue(path ?? "", out var o) ? o : null;
     }
 
-    public enum KeyCode { None, Escape }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum KeyCode { Escape = 27 }
+    public enum TouchPhase { Began, Moved, Ended = 3 }
 
     public struct Touch
     {
@@ -127,17 +126,12 @@ namespace UnityEngine
         public static Touch GetTouch(int i) => i < current.Length ? current[i] : new Touch { fingerId = i, position = mousePosition };
     }
 
-    public struct Ray
-    {
-        public Vector3 origin, direction;
-        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction; }
-    }
+    public struct Ray { }
 
     public struct RaycastHit
     {
         public Collider collider { get; internal set; }
         public Transform transform => collider ? collider.transform : null;
-        public Vector3 point { get; internal set; }
     }
 
     public static class Physics
@@ -149,7 +143,7 @@ namespace UnityEngine
             var go = Engine.PointerTarget?.Invoke();
             var col = go ? go.GetComponent<Collider>() : null;
             if (!col || !go.activeInHierarchy) return false;
-            hit = new RaycastHit { collider = col, point = go.transform.position };
+            hit = new RaycastHit { collider = col };
             return true;
         }
     }
@@ -157,12 +151,11 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public static Camera main => GameObject.FindGameObjectsWithTag("MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c);
-        public Ray ScreenPointToRay(Vector3 p) => new Ray(transform.position, transform.rotation * Vector3.forward);
+        public Ray ScreenPointToRay(Vector3 p) => new Ray();
     }
 
     public class Collider : Component
     {
-        public bool enabled = true;
         public bool isTrigger;
         /// <summary>Reach used by the stand-in's contact test (a plain distance test).</summary>
         public float radius = 0.5f;
@@ -182,28 +175,24 @@ namespace UnityEngine
     public class Material : Object { public Color color = Color.white; }
     public class Renderer : Component
     {
-        public bool enabled = true;
         public Material material = new Material();
     }
 
     public class Light : Behaviour { public Color color = Color.white; }
 
-    public class Texture : Object { public int width = 64, height = 64; }
+    public class Texture : Object { }
     public class RenderTexture : Texture { }
-    public class Sprite : Object { public Texture texture; }
+    public class Sprite : Object { }
 
     public class TerrainData : Object { public Vector3 size = new Vector3(1000, 600, 1000); }
     public class Terrain : Behaviour { public TerrainData terrainData = new TerrainData(); }
 
-    public class AudioClip : Object { public float length = 1f; }
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public float volume = 1f;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Pause() { isPlaying = false; }
-        public void Stop() { isPlaying = false; }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }

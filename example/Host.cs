@@ -58,6 +58,10 @@ namespace Example
                 case "frames": Engine.Frames(int.Parse(arg1)); return "";
                 case "show": Engine.Frame(); return Show();
                 case "state": Engine.Frame(); return State();
+                case "quit":
+                    // The player leaves the app: it goes to the background first, as on a phone.
+                    Engine.Broadcast("OnApplicationPause", true);
+                    return "";
                 default: return "unknown command: " + parts[0];
             }
         }

@@ -16,8 +16,7 @@ namespace Example
                 if (UnityEngine.Application.quitRequested) break;
                 if (line.Trim() == "quit")
                 {
-                    // The player leaves the app: it goes to the background first, as on a phone.
-                    UnityEngine.Engine.Broadcast("OnApplicationPause", true);
+                    host.Run("quit");
                     break;
                 }
                 if (line.Trim() == "" || line.TrimStart().StartsWith("#")) continue;

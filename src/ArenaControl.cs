@@ -32,7 +32,8 @@ public class ArenaControl : MonoBehaviour {
     /// </summary>
     public GameObject npcDialogUI,storeConfirmUI,farmUI,houseUI,rewardUI;
     /// <summary>
-    /// True in "29Arena", the test SettingMenuScript uses too; the duel's parts run only there.
+    /// True in "29Arena" (SettingMenuScript tells the arena the same way); the duel's parts run only
+    /// there.
     /// </summary>
     private bool isArena;
     /// <summary>
@@ -539,13 +540,7 @@ public class ArenaControl : MonoBehaviour {
         //Button escape
         if (Input.GetKeyDown(KeyCode.Escape)) {   
             if (!GlobalCtrl.isSetting && !GlobalCtrl.isConfirming) {
-                if (!isArena) {
-                    GlobalCtrl.SaveNPCData(1);
-                }
-                GlobalCtrl.SaveGameData(isArena ? 2 : 1);
-                if (isArena) {
-                    GlobalCtrl.SaveChallengeData();
-                }
+                SaveBeforeSettings();
                 GlobalCtrl.isSetting = true;
                 GlobalCtrl.isPause = true;
                 Time.timeScale = 0f;
@@ -584,6 +579,21 @@ public class ArenaControl : MonoBehaviour {
         }
 	}
 
+    /// <summary>
+    /// The save made before the settings panel opens: in the arena the duel, on a map the NPC data
+    /// and where the player stands.
+    /// </summary>
+    private void SaveBeforeSettings() {
+        if (isArena) {
+            GlobalCtrl.SaveGameData(2);
+            GlobalCtrl.SaveChallengeData();
+        }
+        else {
+            GlobalCtrl.SaveNPCData(1);
+            GlobalCtrl.SaveGameData(1);
+        }
+    }
+
     //Button setting
     public void SettingPress() {
         // Button sound plays only when playYX is 1. The same check guards every sound in this
@@ -592,13 +602,7 @@ public class ArenaControl : MonoBehaviour {
             AudioCenter.PlaySound(GlobalCtrl.buttonSound,GlobalCtrl.audioVolume);
         }
         // Same save-and-pause sequence as the Escape key, minus the dialog checks.
-        if (!isArena) {
-            GlobalCtrl.SaveNPCData(1);
-        }
-        GlobalCtrl.SaveGameData(isArena ? 2 : 1);
-        if (isArena) {
-            GlobalCtrl.SaveChallengeData();
-        }
+        SaveBeforeSettings();
         GlobalCtrl.isSetting = true;
         GlobalCtrl.isPause = true;
         Time.timeScale = 0f;

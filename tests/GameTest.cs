@@ -49,10 +49,10 @@ public abstract class GameTest : IDisposable
         Application.quitRequested = false;
     }
 
-    /// <summary>The player leaves the app (it goes to the background first, as the start's quit) and launches it again.</summary>
+    /// <summary>The player leaves the app with the start's quit and launches it again.</summary>
     protected void QuitAndRelaunch()
     {
-        Engine.Broadcast("OnApplicationPause", true);
+        Run("quit");
         Relaunch();
         host.Start();
     }

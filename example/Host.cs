@@ -33,15 +33,34 @@ namespace Example
         static IEnumerable<T> Live<T>() where T : Component
             => Object.FindObjectsOfTypeAll<T>().Where(c => c && c.gameObject.activeInHierarchy);
 
-        /// <summary>Runs one command line; answers what it shows (show, state) or why it could not.</summary>
+        /// <summary>Runs one command line; answers what it shows (show, state) or why it could not.
+        /// A command that asked for a scene load ends once the new scene has loaded and the windows it opened have started.</summary>
         public string Run(string line)
+        {
+            var answer = Command(line);
+            Settle();
+            return answer;
+        }
+
+        static void Settle()
+        {
+            if (!Engine.LoadPending) return;
+            while (Engine.LoadPending) Engine.Frame();
+            Engine.Frame();
+        }
+
+        string Command(string line)
         {
             var parts = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 0) return "";
             string arg1 = parts.Length > 1 ? parts[1] : null, rest = parts.Length > 2 ? parts[2] : null;
             switch (parts[0])
             {
-                case "press": return Press(arg1, rest);
+                case "press":
+                    // The click's frame, then one more, in which the game acts on what the click set (a suicide's death, say).
+                    var pressed = Press(arg1, rest);
+                    if (pressed == "") Engine.Frame();
+                    return pressed;
                 case "type": return Type(arg1, rest ?? "");
                 case "key":
                     Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg1, true));
@@ -56,8 +75,8 @@ namespace Example
                     return Pinch(float.Parse(q[1], CultureInfo.InvariantCulture), float.Parse(q[2], CultureInfo.InvariantCulture), q.Length > 3 ? int.Parse(q[3]) : 10);
                 case "drag": return Drag(arg1, rest);
                 case "frames": Engine.Frames(int.Parse(arg1)); return "";
-                case "show": Engine.Frame(); return Show();
-                case "state": Engine.Frame(); return State();
+                case "show": Engine.Frame(); Settle(); return Show();
+                case "state": Engine.Frame(); Settle(); return State();
                 case "quit":
                     // The player leaves the app: it goes to the background first, as on a phone.
                     Engine.Broadcast("OnApplicationPause", true);

@@ -72,7 +72,7 @@ public abstract class GameTest : IDisposable
         host.Start();
         Run("press StartMenuScripts.NewStoryGamePress");
         if (GlobalCtrl.isConfirming && host.Run("show").Contains("ConfirmDlg")) Run("press ConfirmDlg.ButtonOKPress");
-        Run("press DifficultyDlg.ButtonEasyPress", "press RaceChoose." + race, "type InputNameDlg.NameText Alice", "press InputNameDlg.ButtonOKPress", "frames 2");
+        Run("press DifficultyDlg.ButtonEasyPress", "press RaceChoose." + race, "type InputNameDlg.NameText Alice", "press InputNameDlg.ButtonOKPress");
     }
 
     public void Dispose()

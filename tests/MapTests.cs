@@ -79,7 +79,7 @@ public class MapTests : GameTest
     public void DeathCostsALifeAndTheLastOneEndsTheGame()
     {
         GlobalCtrl.player.model.transform.position = new Vector3(0, 0, -20);
-        Run("press ArenaControl.ButtonHelpPress", "press HelpControl.ButtonSuicidePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Run("press ArenaControl.ButtonHelpPress", "press HelpControl.ButtonSuicidePress", "press ConfirmDlg.ButtonOKPress");
         Assert.Equal(8, GlobalCtrl.playerLife);
         Assert.Equal("09WarriorCenter", Host.Scene);
         Assert.Equal(new Vector3(25, 0, 25), GlobalCtrl.player.model.transform.position);

@@ -78,7 +78,7 @@ public class NewGameTests : GameTest
         GlobalCtrl.dicMissionState["赌徒"] = Mission.FINISHED;
         Npc("Merchant").friendMoney = 300;
         QuitAndRelaunch();
-        Run("press StartMenuScripts.ContinuePress", "frames 2");
+        Run("press StartMenuScripts.ContinuePress");
         p = GlobalCtrl.player;
         Assert.Equal("09WarriorCenter", Host.Scene);
         Assert.Equal(("Alice", 10000, "铜甲", 3, 1), (p.name, p.money, p.listArmor[0], p.listDrugNum[0], p.listFarm[1].m_owner));

@@ -114,7 +114,7 @@ public class PeopleTests : GameTest
     {
         Run("pick Guard", "press NPCDialog.ButtonInvitePress", "press NPCDialog.ButtonClosePress");
         var guard = P.listFriend[0];
-        Run("pick Airport", "press StoreConfirmDlg.ButtonBuyPress", "press Airport.ButtonDestination1Press", "press Airport.ButtonGoPress", "frames 2");
+        Run("pick Airport", "press StoreConfirmDlg.ButtonBuyPress", "press Airport.ButtonDestination1Press", "press Airport.ButtonGoPress");
         Assert.Equal("03CentralCity", Host.Scene);
         Assert.True(guard);
         Assert.Contains(guard, GlobalCtrl.listNPC);
@@ -123,7 +123,7 @@ public class PeopleTests : GameTest
         GlobalCtrl.SaveGameData(1);
         Relaunch();
         host.Start();
-        Run("press StartMenuScripts.ContinuePress", "frames 1");
+        Run("press StartMenuScripts.ContinuePress");
         Assert.True(P.listFriend[0]);
         Assert.Equal("Guard", P.listFriend[0].name);
         Assert.Contains(P.listFriend[0], GlobalCtrl.listNPC);
@@ -141,7 +141,7 @@ public class PeopleTests : GameTest
     public void AChallengeLeadsToTheArenaWhereTheDuelIsFoughtAndWon()
     {
         int money = P.money;
-        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress");
         Assert.Equal("29Arena", Host.Scene);
         Assert.True(GlobalCtrl.isChallenging);
         var challenger = GlobalCtrl.listNPC.Single(n => n.name == "Merchant");
@@ -163,16 +163,16 @@ public class PeopleTests : GameTest
     {
         int money = P.money;
         P.listDrug[0] = "生命药水"; P.listDrugNum[0] = 1;
-        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress");
         Run("press ArenaControl.ButtonBagPress", "press BagAndAttribute.ButtonAuxiliaryPress", "press BagAndAttribute.ButtonBag1Press",
             "press BagAndAttribute.ButtonAbandonPress", "press ConfirmDlg.ButtonOKPress");
         Assert.Equal(("29Arena", ""), (Host.Scene, P.listDrug[0]));
-        Run("press BagAndAttribute.ButtonQuitPress", "press ArenaControl.ButtonSurrenderPress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Run("press BagAndAttribute.ButtonQuitPress", "press ArenaControl.ButtonSurrenderPress", "press ConfirmDlg.ButtonOKPress");
         Assert.Equal(("09WarriorCenter", money - 10), (Host.Scene, P.money));
-        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress");
         Assert.Equal("29Arena", Host.Scene);
         P.lifeCurrentVal = 1;
-        Run("frames 2");
+        Run("frames 1");
         Assert.Equal(("09WarriorCenter", money - 30), (Host.Scene, P.money));
         Assert.Equal(9, GlobalCtrl.playerLife);
     }
@@ -180,12 +180,12 @@ public class PeopleTests : GameTest
     [Fact]
     public void ADuelSavedInTheArenaResumesWithItsChallenger()
     {
-        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress", "frames 2");
+        Run("pick Merchant", "press NPCDialog.ButtonChallengePress", "press ConfirmDlg.ButtonOKPress");
         Npc("Merchant").lifeCurrentVal = 7;
         Run("key Escape");
         Relaunch();
         host.Start();
-        Run("press StartMenuScripts.ContinuePress", "frames 1");
+        Run("press StartMenuScripts.ContinuePress");
         Assert.Equal("29Arena", Host.Scene);
         var merchant = GlobalCtrl.listNPCCtrl.Single(n => n.gameObject.name == "Merchant");
         Assert.True(merchant.lifeCurrentVal < 8);
@@ -284,7 +284,7 @@ public class PeopleTests : GameTest
             Object.Instantiate(Loader.Prefab(typeof(GameEnd)));
             Assert.Contains(honour, host.Run("show"));
         }
-        Run("press GameEnd.ClosePress", "frames 1");
+        Run("press GameEnd.ClosePress");
         Assert.Equal("StartMenu", Host.Scene);
         Assert.Equal(1, GlobalCtrl.firstGame);
         Assert.Equal((3, false), (PlayerPrefs.GetInt("LanguageVer"), PlayerPrefs.HasKey("CurSceneName")));

@@ -229,16 +229,17 @@ public class TownTests : GameTest
         Run("pick Airport", "press StoreConfirmDlg.ButtonBuyPress", "press Airport.ButtonDestination1Press", "press Airport.ButtonGoPress");
         Assert.Equal(("09WarriorCenter", 20), (Host.Scene, P.money));
         P.money = 100;
-        Run("press Airport.ButtonGoPress");
+        // The click alone, without the command's wait for the load: the loading screen shows its tip for that frame.
+        host.Press("Airport.ButtonGoPress", null);
         var loading = Find<LoadingUI>();
         Assert.Equal("加载中...", loading.loadTxt.text);
         Assert.NotEqual("", loading.tipsTxt.text);
-        Run("frames 2");
+        Run("frames 1");
         Assert.Equal(("03CentralCity", 70), (Host.Scene, P.money));
         Assert.Equal(new Vector3(114, 0.1f, 92), P.model.transform.position);
         Relaunch();
         host.Start();
-        Run("press StartMenuScripts.ContinuePress", "frames 1");
+        Run("press StartMenuScripts.ContinuePress");
         Assert.Equal(("03CentralCity", 70), (Host.Scene, P.money));
         Assert.Equal(new Vector3(114, 0.1f, 92), P.model.transform.position);
     }
@@ -250,7 +251,7 @@ public class TownTests : GameTest
         Run("press ArenaControl.ButtonTransferPress", "press TransferUI.ButtonDestination2Press", "press TransferUI.ButtonGoPress");
         Assert.Equal("09WarriorCenter", Host.Scene);
         P.magicCurrentVal = 500;
-        Run("press TransferUI.ButtonGoPress", "frames 2");
+        Run("press TransferUI.ButtonGoPress");
         Assert.Equal("08WarriorCity", Host.Scene);
         Assert.True(P.magicCurrentVal < 500);
     }
@@ -259,7 +260,7 @@ public class TownTests : GameTest
     public void WalkingIntoADoorChangesTheScene()
     {
         P.model.transform.position = new Vector3(-38, 0, -40);
-        Run("touch 150 300 15", "frames 2");
+        Run("touch 150 300 15");
         Assert.Equal("03CentralCity", Host.Scene);
         Assert.Equal(new Vector3(10, 0, 10), P.model.transform.position);
         Assert.Equal("03CentralCity", PlayerPrefs.GetString("CurSceneName"));
@@ -285,7 +286,7 @@ public class TownTests : GameTest
         Run("press SettingMenuScript.ClosePress");
         Assert.Equal((false, 1f), (GlobalCtrl.isPause, Time.timeScale));
         P.money = 4321;
-        Run("press ArenaControl.SettingPress", "press SettingMenuScript.QuitPress", "frames 1");
+        Run("press ArenaControl.SettingPress", "press SettingMenuScript.QuitPress");
         Assert.Equal("StartMenu", Host.Scene);
         Assert.Equal(4321, PlayerPrefs.GetInt("Player.money"));
         QuitAndRelaunch();

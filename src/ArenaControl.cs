@@ -237,7 +237,7 @@ public class ArenaControl : MonoBehaviour {
         else if (SceneCtrl.isTranScene) {
             SceneCtrl.isTranScene = false;
             GlobalCtrl.player.model.transform.position = SceneCtrl.newScenePos;
-            GlobalCtrl.player.model.transform.rotation = new Quaternion(0,-45f,0,0);
+            GlobalCtrl.player.model.transform.rotation = Quaternion.Euler(0,-45f,0);
             GlobalCtrl.player.SavePlayerData();
             GlobalCtrl.player.lifeCurrentVal = GlobalCtrl.player.GetLifeLimitVal();
             GlobalCtrl.player.magicCurrentVal = GlobalCtrl.player.GetMagicLimitVal();
@@ -247,7 +247,7 @@ public class ArenaControl : MonoBehaviour {
             GameObject go = Instantiate(Resources.Load(GlobalCtrl.challengerName)) as GameObject;
             if(go) {
                 go.transform.position = new Vector3(6.54f,2.84f,13.34f);
-                go.transform.rotation = new Quaternion(0,135f,0,0);
+                go.transform.rotation = Quaternion.Euler(0,135f,0);
                 // The spawned challenger is appended to both parallel lists so that index pairing
                 // still holds.
                 GlobalCtrl.listNPC.Add(go);
@@ -1281,7 +1281,7 @@ public class ArenaControl : MonoBehaviour {
     //Updtae bottom panle
     private void UpdateSelectInfo() {
         // The target panel hides when there is no active selection.
-        if (GlobalCtrl.selected == null || !GlobalCtrl.selected.activeSelf) {
+        if (GlobalCtrl.selected == null || !GlobalCtrl.selected.activeSelf || GlobalCtrl.selected.GetComponent<NPCControl>() == null) {
             SelectInfo.SetActive(false);
         }
         else {

@@ -77,7 +77,7 @@ public class BackGroundMusic : MonoBehaviour
         {
             _instance.GetComponent<AudioSource>().Pause();
         }
-        else
+        else if (!_instance.GetComponent<AudioSource>().isPlaying)
         {         
             _instance.GetComponent<AudioSource>().Play();
         }

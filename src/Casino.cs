@@ -586,10 +586,16 @@ public class Casino : MonoBehaviour {
 			}
 		} else if (prizeType == 7) {
 			bool isSuccess = false;
-			// Drugs stack: the scan stops at the first slot that is either free or already holds
-			// this drug, so a free slot earlier in the list starts a new stack of 1 rather than
-			// adding to a later one.
+			// Drugs stack: a slot that already holds this drug is used first, and only when none
+			// does is the first free slot given a new stack of 1.
 			for (int i = 0; i < 25; ++i) {
+				if (GlobalCtrl.player.listDrug [i] == prizeName) {
+					GlobalCtrl.player.listDrugNum [i]++;
+					isSuccess = true;
+					break;
+				}
+			}
+			for (int i = 0; i < 25 && !isSuccess; ++i) {
 				if (!GlobalCtrl.dicDrugs.ContainsKey (GlobalCtrl.player.listDrug [i])) {
 					GlobalCtrl.player.listDrug [i] = prizeName;
 					// The count lives in the parallel listDrugNum array at the same index.

@@ -466,7 +466,7 @@ public partial class Equipment
         equip35.m_textureIndex = 8;
         equip35.m_name = "夜明珠吊坠";
         equip35.m_description = "提高10%运气\n提高2点魔法恢复";
-        equip35.m_nameEn = "Ruby Pendant";
+        equip35.m_nameEn = "Luminous Pearl Pendant";
         equip35.m_descriptionEn = "+10% luck\n+2 mana regen";
         equip35.m_nameFan = "夜明珠吊墜";
         equip35.m_descriptionFan = "提高10%運氣\n提高2點魔法恢復";

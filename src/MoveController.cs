@@ -88,7 +88,9 @@ public class MoveController : MonoBehaviour , IPointerDownHandler,IPointerUpHand
 			// drag keeps easing in, 20% per frame, after release.
 			rotation.SetLookRotation (new Vector3(GlobalCtrl.player.vecX,0,GlobalCtrl.player.vecZ));
 
-			GlobalCtrl.player.model.transform.rotation = Quaternion.Lerp (GlobalCtrl.player.model.transform.rotation,rotation, 0.2f);
+			if (GlobalCtrl.player.model != null) {
+				GlobalCtrl.player.model.transform.rotation = Quaternion.Lerp (GlobalCtrl.player.model.transform.rotation,rotation, 0.2f);
+			}
 
 
 			moveCenter.transform.position = new Vector3 (initCenterPos.x, initCenterPos.y, 0);

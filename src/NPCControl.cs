@@ -1010,6 +1010,9 @@ public class NPCControl : MonoBehaviour
 						}
 					}
 
+					if(targetForAttack == null)
+						return;
+
 					npcTarget = targetForAttack.GetComponent<NPCControl>();
 					
 					if(currentDis > attackDis + npcTarget.modelRadius + modelRadius)
@@ -1678,6 +1681,7 @@ public class NPCControl : MonoBehaviour
 			GlobalCtrl.challengeWin = true;
 			
 			gameObject.SetActive(false);
+			return;
 		}
 
 		RefreshSkillState();

@@ -843,8 +843,8 @@ public class NPCDialog : MonoBehaviour
 			//等级限制
 			if(npc.level>=25 && GlobalCtrl.player.level<(int)(npc.level*0.5f))
 			{
-				// The quoted level adds one to the truncated half, so a level-31 NPC quotes 16.
-				int needLv=(int)(npc.level*0.5f)+1;
+				// The quoted level is the truncated half, so a level-31 NPC quotes 15.
+				int needLv=(int)(npc.level*0.5f);
 				if(GlobalCtrl.languageVer==GlobalCtrl.LChinese)
 				{
 					DialogTxt.text="你的等级太低了！等你有"+System.Convert.ToString(needLv)+"级再来找我吧！";

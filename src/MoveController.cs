@@ -137,7 +137,7 @@ public class MoveController : MonoBehaviour , IPointerDownHandler,IPointerUpHand
 				GlobalCtrl.isAttacking = false;
 				GlobalCtrl.isWalking = true;
 
-			if (GlobalCtrl.selected != null) {
+			if (GlobalCtrl.selected != null && GlobalCtrl.selected.tag.Equals("NPC")) {
 				GlobalCtrl.selected.GetComponent<NPCControl> ().redCircle.SetActive (false);
 				GlobalCtrl.selected.GetComponent<NPCControl> ().greenCircle.SetActive (false);
 				GlobalCtrl.selected.GetComponent<NPCControl> ().yellowCircle.SetActive (false);
@@ -228,7 +228,7 @@ public class MoveController : MonoBehaviour , IPointerDownHandler,IPointerUpHand
 					GlobalCtrl.isAttacking = false;
 					GlobalCtrl.isWalking = true;
 
-					if (GlobalCtrl.selected != null) {
+					if (GlobalCtrl.selected != null && GlobalCtrl.selected.tag.Equals("NPC")) {
 						GlobalCtrl.selected.GetComponent<NPCControl> ().redCircle.SetActive (false);
 						GlobalCtrl.selected.GetComponent<NPCControl> ().greenCircle.SetActive (false);
 						GlobalCtrl.selected.GetComponent<NPCControl> ().yellowCircle.SetActive (false);

@@ -107,6 +107,10 @@ public class PeopleTests : GameTest
         Npc("Merchant").friendMoney = 99999;
         Run("press NPCDialog.ButtonClosePress", "pick Merchant", "press NPCDialog.ButtonInvitePress");
         Assert.DoesNotContain("Merchant", P.listFriendName);
+        GameObject.Find("Bandit").SetActive(false);
+        GameObject.Find("Sauron").SetActive(false);
+        Run("press NPCDialog.ButtonClosePress", "press ArenaControl.Button1Press", "frames 5");
+        Assert.True(GlobalCtrl.isAttacking);
     }
 
     [Fact]
@@ -210,6 +214,9 @@ public class PeopleTests : GameTest
         Assert.True(P.magicCurrentVal >= magic);
         Run("press ArenaControl.Button2Press", "frames 2");
         Assert.Contains(GlobalCtrl.listSummonCtrl, s => s.gameObject.activeSelf);
+        Run("pick SummonMonster", "touch 400 300 5", "pick Merchant");
+        Assert.NotNull(Find<NPCDialog>());
+        Run("press NPCDialog.ButtonClosePress");
         Run("press ArenaControl.ButtonDrug1Press", "frames 30");
         Assert.Equal("", P.showDrug[0]);
         Assert.True(P.lifeCurrentVal > 100);

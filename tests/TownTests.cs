@@ -197,6 +197,11 @@ public class TownTests : GameTest
         NextRoll(r => r <= 8);
         Run("press Casino.ButtonBetOnPress");
         Assert.Equal(("小生命药水", money - 10), (P.listDrug[0], P.money));
+        (P.listDrug[0], P.listDrugNum[0], P.listDrug[3], P.listDrugNum[3]) = ("", 0, "小生命药水", 1);
+        NextRoll(r => r <= 8);
+        Run("press Casino.ButtonBetOnPress");
+        Assert.Equal(("", 2), (P.listDrug[0], P.listDrugNum[3]));
+        money -= 10;
         P.curRing1Name = "补天石吊坠";
         NextRoll(r => r > 8 && r < P.GetLuckyVal());
         Run("press Casino.ButtonBetOnPress");

@@ -454,15 +454,9 @@ public class BagAndAttribute : MonoBehaviour
 			// Convert.ToString of a string returns that same string; the concatenation does the
 			// actual formatting.
 			this.PlayerLevelTxt.text = Convert.ToString("等级  " + GlobalCtrl.player.level);
-			// string.Concat over the object array joins the current and limit experience around a
-			// slash, for example 30 and 100 become 30/100 after the label.
-			this.PlayerExpTxt.text = Convert.ToString(string.Concat(new object[]
-			{
-				"经验  ",
-				GlobalCtrl.player.expCurrentVal,
-				"/",
-				GlobalCtrl.player.expLimitVal
-			}));
+			// The current and limit experience are joined around a slash, for example 30 and 100
+			// become 30/100 after the label.
+			this.PlayerExpTxt.text = Convert.ToString("经验  " + GlobalCtrl.player.expCurrentVal + "/" + GlobalCtrl.player.expLimitVal);
 			this.PlayerLifeTxt.text = Convert.ToString("生命  " + GlobalCtrl.player.GetLifeLimitVal());
 			// Format "0.0" keeps one decimal, "0." rounds to a whole number, and "0.00" keeps two
 			// decimals. Example: a regen of 2.46 shows as 2.5, and an attack of 47.6 shows as 48.
@@ -493,13 +487,7 @@ public class BagAndAttribute : MonoBehaviour
 		{
 			this.PlayerNameTxt.text = Convert.ToString(GlobalCtrl.player.name);
 			this.PlayerLevelTxt.text = Convert.ToString("Level  " + GlobalCtrl.player.level);
-			this.PlayerExpTxt.text = Convert.ToString(string.Concat(new object[]
-			{
-				"Exp  ",
-				GlobalCtrl.player.expCurrentVal,
-				"/",
-				GlobalCtrl.player.expLimitVal
-			}));
+			this.PlayerExpTxt.text = Convert.ToString("Exp  " + GlobalCtrl.player.expCurrentVal + "/" + GlobalCtrl.player.expLimitVal);
 			this.PlayerLifeTxt.text = Convert.ToString("HP  " + GlobalCtrl.player.GetLifeLimitVal());
 			this.PlayerLifeRecoverTxt.text = "HP Regen  " + GlobalCtrl.player.GetLifeRecover(true).ToString("0.0");
 			this.PlayerMagicTxt.text = Convert.ToString("Mana  " + GlobalCtrl.player.GetMagicLimitVal());
@@ -526,13 +514,7 @@ public class BagAndAttribute : MonoBehaviour
 		{
 			this.PlayerNameTxt.text = Convert.ToString(GlobalCtrl.player.name);
 			this.PlayerLevelTxt.text = Convert.ToString("等級  " + GlobalCtrl.player.level);
-			this.PlayerExpTxt.text = Convert.ToString(string.Concat(new object[]
-			{
-				"經驗  ",
-				GlobalCtrl.player.expCurrentVal,
-				"/",
-				GlobalCtrl.player.expLimitVal
-			}));
+			this.PlayerExpTxt.text = Convert.ToString("經驗  " + GlobalCtrl.player.expCurrentVal + "/" + GlobalCtrl.player.expLimitVal);
 			this.PlayerLifeTxt.text = Convert.ToString("生命  " + GlobalCtrl.player.GetLifeLimitVal());
 			this.PlayerLifeRecoverTxt.text = "生命恢復  " + GlobalCtrl.player.GetLifeRecover(true).ToString("0.0");
 			this.PlayerMagicTxt.text = Convert.ToString("魔法  " + GlobalCtrl.player.GetMagicLimitVal());

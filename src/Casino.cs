@@ -602,13 +602,6 @@ public class Casino : MonoBehaviour {
 					GlobalCtrl.player.listDrugNum [i] = 1;
 					isSuccess = true;
 					break;
-				} else {
-					if (GlobalCtrl.player.listDrug [i] == prizeName) {
-						GlobalCtrl.player.listDrugNum [i]++;
-						isSuccess = true;
-						break;
-					}
-
 				}
 			}
 			if (!isSuccess) {
